@@ -623,7 +623,7 @@ namespace SELLELOR.Data.EnvironmentData
                     {
                         DistributionSettingsValue.InputCondition value = condition;
                         writer.WriteStartElement(XML_TAG_INPUTCONDITION);
-                        writer.WriteElementString(XML_TAG_CONDITIONTYPE, value.conditionType.ToString());
+                        writer.WriteElementString(XML_TAG_CONDITIONTYPE, CommonMethods.StoredName(value.conditionType));
                         // Date conditions keep their window in the date tags and an empty value.
                         // All other conditions do the reverse, so the reader always finds the same
                         // set of tags.

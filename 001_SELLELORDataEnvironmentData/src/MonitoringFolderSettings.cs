@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.IO;
+using SELLELOR.Controller.Util;
 using SELLELOR.Data.EnvironmentData.ValueObject;
 
 namespace SELLELOR.Data.EnvironmentData
@@ -634,7 +635,7 @@ namespace SELLELOR.Data.EnvironmentData
                     xmlTextWriter.WriteStartElement(XML_TAG_FILTERPARAM);
                     // The enum name is stored as text; the reader maps only Permit and
                     // IndividualSetting back to a value.
-                    xmlTextWriter.WriteElementString(XML_TAG_FILTERPERMIT, data.FilterInfo.filterType.ToString());
+                    xmlTextWriter.WriteElementString(XML_TAG_FILTERPERMIT, CommonMethods.StoredName(data.FilterInfo.filterType));
                     xmlTextWriter.WriteStartElement(XML_TAG_FILTERLIST);
                     foreach (string filterValue in data.FilterInfo.sFilterList)
                     {

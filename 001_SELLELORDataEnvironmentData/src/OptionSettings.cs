@@ -4,6 +4,7 @@ using System.Text;
 using System.Xml;
 using System.IO;
 using System.Xml.Serialization;
+using SELLELOR.Controller.Util;
 using SELLELOR.Data.EnvironmentData.ValueObject;
 
 namespace SELLELOR.Data.EnvironmentData

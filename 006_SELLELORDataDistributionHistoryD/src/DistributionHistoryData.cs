@@ -450,7 +450,7 @@ namespace SELLELOR.Data.DistributionHistoryData
                 foreach (DistributionHistoryDataValue histroyData in dataList)
                 {
                     writer.WriteStartElement(XML_TAG_DATA);
-                    writer.WriteElementString(XML_TAG_RESULT, histroyData.Result.ToString());
+                    writer.WriteElementString(XML_TAG_RESULT, SELLELOR.Controller.Util.CommonMethods.StoredName(histroyData.Result));
                     writer.WriteElementString(XML_TAG_REASON, histroyData.Reason);
                     writer.WriteElementString(XML_TAG_MONITORINGFOLDERID, histroyData.MonitoringFolderID.ToString());
                     writer.WriteElementString(XML_TAG_DISTRIBUTIONDATE, histroyData.DistributionDate.ToString(sDateTimeFormat));

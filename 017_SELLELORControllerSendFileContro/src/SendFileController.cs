@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.IO;
 using System.Xml;
 using System.Collections.Generic;
@@ -131,7 +131,11 @@ namespace SELLELOR.Controller.SendFileController
 			NotExistingScanData,
 			Error,
 			ServiceStopped,
-			MovetoRecyclebin
+			MovetoRecyclebin,
+			// the names the service tests
+			SendStart = Success,
+			SendDone = PartialSuccess,
+			CallError = ServiceStopped
 		}
 
 		/// <summary>

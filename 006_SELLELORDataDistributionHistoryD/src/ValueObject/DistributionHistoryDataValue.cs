@@ -17,7 +17,7 @@ namespace SELLELOR.Data.DistributionHistoryData.ValueObject
         /// Stored in the XML as the enum name. The reader maps these names back, except that
         /// Success is read through its default branch.
         /// </summary>
-        public enum SendingResult { Success, Fail, Delete, RecycleBin };
+        public enum SendingResult { Success, Fail, Delete, RecycleBin, Error = Fail, Failed = Fail, Filtering = RecycleBin };
 
         SendingResult bResult;
         public SendingResult Result

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace RemoteTranceObject
+namespace SELLELOR.Services.Monitoring.RemoteTranceObject
 {
     /// <summary>
     /// Deriving from MarshalByRefObject means remote callers hold a proxy, so DataTrance runs in

@@ -451,7 +451,7 @@ namespace SELLELOR.Services.Monitoring
                 Assembly.GetExecutingAssembly().Location);
 
             confLogFile = new FileInfo(
-            confLogFile.DirectoryName + ".\\conf\\SELLELORService.log4net.config");
+            confLogFile.DirectoryName + "\\conf\\SELLELORService.log4net.config");
 
             log4net.Config.XmlConfigurator.Configure(confLogFile);
         }

@@ -1,0 +1,69 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using SELLELOR.Data.DistributionHistoryData;
+using SELLELOR.Data.DistributionHistoryData.ValueObject;
+using SELLELOR.Data.EnvironmentData;
+using SELLELOR.Data.EnvironmentData.ValueObject;
+using Xunit;
+
+namespace SELLELOR.Tests
+{
+    /// <summary>
+    /// Jobs S1, S2 and S7: the service under mono-service, configured through the stores.
+    /// </summary>
+    public class ServiceTests
+    {
+        [Fact]
+        public void S1_S2_S7_PollingFolderRoutesByTheRulesAndKeepsHistory()
+        {
+            Install.ClearStores();
+            string watched = Install.NewFolder("watched");
+            string error = Install.NewFolder("error");
+            string destination = Install.NewFolder("destination");
+            Install.WatchFolder(1, watched, 2);
+            Install.ErrorFolder(error);
+            Assert.True(new DistributionSettings().AddDistributionSettings(
+                Install.Rule(1, DistributionSettingsValue.ConditionType.Extension, "txt", destination)));
+
+            Process service = Install.StartService();
+            try
+            {
+                Install.Drop(watched, "a.txt", "routed");
+                Install.Drop(watched, "b.pdf", "no rule");
+                Assert.True(Install.WaitFor(() => File.Exists(Path.Combine(destination, "a.txt")), 20000));
+                Assert.True(Install.WaitFor(() => File.Exists(Path.Combine(error, "b.pdf")), 20000));
+                Assert.True(Install.WaitFor(() => Directory.GetFiles(watched).Length == 0, 10000));
+                Assert.Equal("routed", File.ReadAllText(Path.Combine(destination, "a.txt")));
+            }
+            finally
+            {
+                Install.StopService(service);
+            }
+
+            DistributionHistoryData history = new DistributionHistoryData();
+            var entries = history.GetDistributionHistoryList();
+            Assert.Contains(entries, e => e.Result == DistributionHistoryDataValue.SendingResult.Success && e.FileName == "a.txt" && e.MonitoringFolderID == 1);
+            Assert.Contains(entries, e => e.Result == DistributionHistoryDataValue.SendingResult.Fail);
+            Assert.True(history.DeleteAllDistributionHistoryData());
+            Assert.Empty(history.GetDistributionHistoryList() ?? new System.Collections.Generic.List<DistributionHistoryDataValue>());
+        }
+
+        [Fact]
+        public void S1_WithNoWatchedFolderTheServiceEnds()
+        {
+            Install.ClearStores();
+            Install.ErrorFolder(Install.NewFolder("error"));
+            Process service = Install.StartService();
+            try
+            {
+                Assert.True(service.WaitForExit(30000));
+            }
+            finally
+            {
+                Install.StopService(service);
+            }
+        }
+    }
+}
