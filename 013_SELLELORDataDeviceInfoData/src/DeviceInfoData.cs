@@ -536,7 +536,7 @@ namespace SELLELOR.Data.DeviceInfoData
                     // string constants above, so each enum member name must stay equal to its
                     // constant. For example, SUPPORT_TYPE.HPNotInstall is written as
                     // "HPNotInstall", which matches sSupportTypeHyPASInst.
-                    xmlWriter.WriteElementString(XML_TAG_SUPPORTTYPE, info.SupportType.ToString());
+                    xmlWriter.WriteElementString(XML_TAG_SUPPORTTYPE, SELLELOR.Controller.Util.CommonMethods.StoredName(info.SupportType));
                     xmlWriter.WriteElementString(XML_TAG_BASEMODELNAME, info.BaseModelName.ToString());
 
                     xmlWriter.WriteStartElement(XML_TAG_COMMUNICATION);
@@ -544,8 +544,8 @@ namespace SELLELOR.Data.DeviceInfoData
                     // encryption applied after the write.
                     xmlWriter.WriteElementString(XML_TAG_USERNAME, info.CommunicationData.strUserName);
                     xmlWriter.WriteElementString(XML_TAG_PASSWORD, info.CommunicationData.strPassword);
-                    xmlWriter.WriteElementString(XML_TAG_AUTHTYPE, info.CommunicationData.authtype.ToString());
-                    xmlWriter.WriteElementString(XML_TAG_COMMUNICATIONMETHOD, info.CommunicationMethod.ToString());
+                    xmlWriter.WriteElementString(XML_TAG_AUTHTYPE, SELLELOR.Controller.Util.CommonMethods.StoredName(info.CommunicationData.authtype));
+                    xmlWriter.WriteElementString(XML_TAG_COMMUNICATIONMETHOD, SELLELOR.Controller.Util.CommonMethods.StoredName(info.CommunicationMethod));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteEndElement();
@@ -595,18 +595,30 @@ namespace SELLELOR.Data.DeviceInfoData
         {
             internal static log4net.ILog logger = log4net.LogManager.GetLogger("SELLELOR.log");
 
+            /// <summary>
+            /// Stored by the first name of each value; the other names are those of the parts that
+            /// use it: Off lets the controllers ask the device which authentication it uses.
+            /// </summary>
             public enum AUTHENTICATION_TYPE
             {
                 Local,
                 Network,
-                Off
+                Off,
+                LOCAL = Local, NETWORK = Network,
+                TYPE_LOGIN = Local, TYPE_SNMP = Off
             }
 
+            /// <summary>
+            /// Stored by the first name of each value, as AUTHENTICATION_TYPE.
+            /// </summary>
             public enum COMMUNICATION_METHOD
             {
                 None,
                 Http,
-                Https
+                Https,
+                HTTP = Http, HTTP_AND_HTTPS = Http, HTTPS = Https,
+                NUMERALS_IP = Http, MFP_NAME_IP = Http, NUMERALS_SSL = Https,
+                NORMAL = Http, SECURE = Https
             }
 
             /// <summary>
