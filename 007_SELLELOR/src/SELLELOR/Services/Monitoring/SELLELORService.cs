@@ -437,7 +437,9 @@ namespace SELLELOR.Services.Monitoring
         {
             logger.Debug("SELLELORService SetChannel():start");
             IpcClientChannel clientChannel = new IpcClientChannel();
-            ChannelServices.RegisterChannel(clientChannel, true);
+            // Security is asked for where the channel can give it: a named pipe on Windows, not
+            // Mono's Unix socket.
+            ChannelServices.RegisterChannel(clientChannel, Environment.OSVersion.Platform == PlatformID.Win32NT);
 
             m_msg = (ClassFileInfo)Activator.GetObject(
                                         typeof(SELLELOR.Services.Monitoring.RemoteTranceObject.ClassFileInfo), "ipc://processfmu/SellelorObject.rem");
