@@ -842,6 +842,7 @@ namespace SELLELOR.Services.Monitoring
                 {
                     foreach (string tmpMetaStr in hasMetaFileList)
                     {
+                        sMetaEnd = null;
                         foreach (string tmpSellelorStr in SELLELORFileList)
                         {
                             // 条件が一致するか
@@ -869,8 +870,7 @@ namespace SELLELOR.Services.Monitoring
                                 }
                             }
                         }
-                        // sMetaEnd may still hold the base name set in the first loop when no data
-                        // file matched; that value then goes to SendScanFile as a path.
+                        // sMetaEnd stays null when no data file of the group is left.
                         if (sMetaEnd != null)
                         {
 
