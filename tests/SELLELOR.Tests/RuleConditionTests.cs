@@ -120,5 +120,26 @@ namespace SELLELOR.Tests
             Assert.Contains(new DistributionHistoryData().GetDistributionHistoryList(), e =>
                 e.Result == DistributionHistoryDataValue.SendingResult.Fail && e.Reason == "Filtering" && e.MonitoringFolderID == 4);
         }
+
+        [Fact]
+        public void HoldingFolderKeepsNothingWithoutKeepDeletedFile_AndIsEmptiedPastItsCapacity()
+        {
+            Setup("pdf");
+            string holding = Install.NewFolder("holding");
+            File.WriteAllBytes(Path.Combine(holding, "old.bin"), new byte[1024 * 1024 + 1]);
+
+            Assert.True(new RecycleBinSettings().SetRecycleBinSettings(new RecycleBinValue { FolderPath = holding }));
+            File.WriteAllText(Path.Combine(watched, "a.txt"), "filtered");
+            Assert.Equal(SendFileController.SendResult.MovetoRecyclebin, new SendFileController().SendScanFile(Path.Combine(watched, "a.txt")));
+            Assert.Equal(new[] { "old.bin" }, Directory.GetFiles(holding).Select(Path.GetFileName));
+            Assert.Contains(new DistributionHistoryData().GetDistributionHistoryList(), e => e.Result == DistributionHistoryDataValue.SendingResult.RecycleBin);
+
+            Assert.True(new RecycleBinSettings().SetRecycleBinSettings(new RecycleBinValue { FolderPath = holding, KeepDeletedFile = true, Capacity = true, CapacitySize = 1 }));
+            File.WriteAllText(Path.Combine(watched, "b.txt"), "filtered");
+            Assert.Equal(SendFileController.SendResult.MovetoRecyclebin, new SendFileController().SendScanFile(Path.Combine(watched, "b.txt")));
+            Assert.Empty(Directory.GetFiles(holding));
+            Assert.Empty(Directory.GetFiles(watched));
+            Assert.Empty(Directory.GetFiles(error));
+        }
     }
 }

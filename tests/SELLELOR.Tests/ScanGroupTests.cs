@@ -93,7 +93,7 @@ namespace SELLELOR.Tests
             Assert.Equal("page two", File.ReadAllText(Path.Combine(destination, "scan002.pdf")));
             Assert.Equal(3, Directory.GetFiles(destination).Length);
             Assert.Contains("<file_number>2</file_number>", File.ReadAllText(Path.Combine(destination, "scan001.csv")));
-            Assert.Empty(Directory.GetFiles(error).Where(f => !f.EndsWith(".csv")));
+            Assert.Empty(Directory.GetFiles(error));
             Assert.Contains(new DistributionHistoryData().GetDistributionHistoryList(), e =>
                 e.Result == DistributionHistoryDataValue.SendingResult.Success && e.FileName == "scan001.pdf" &&
                 e.UserName == "alice" && e.SourceMFP == "MFP-1" && e.DistributionConditionID == 1);
