@@ -62,7 +62,7 @@ namespace SELLELOR.Tests
         }
 
         [Fact]
-        public void S3_HyPASGroupReachesTheRuleWithoutHeaderAndNumbered_CancelledGroupIsDeleted()
+        public void S3_HyPASGroupReachesTheRuleWithoutHeaderAndNumbered_CancelledLoneAndOldFilesAreDeleted()
         {
             Install.ClearStores();
             string watched = Install.NewFolder("watched");
