@@ -200,6 +200,7 @@ namespace SELLELOR.Applications.OptionSettings.GUI
 			resources.ApplyResources(this.button_Help, "button_Help");
 			this.button_Help.Name = "button_Help";
 			this.button_Help.UseVisualStyleBackColor = false;
+			this.button_Help.Click += new System.EventHandler(this.button_Help_Click);
 			// 
 			// button_BrowseBin
 			// 
@@ -549,7 +550,7 @@ namespace SELLELOR.Applications.OptionSettings.GUI
              
 
                 // 配布フォルダパスと同じかどうかチェック
-                DistributionSettings distributionSettings = new DistributionSettings();
+                SELLELOR.Data.EnvironmentData.DistributionSettings distributionSettings = new SELLELOR.Data.EnvironmentData.DistributionSettings();
                 List<DistributionSettingsValue> distributionSettingsValue = new List<DistributionSettingsValue>();
                 List<DistributionSettingsValue.OutputCondition> outputConditionValue = new List<DistributionSettingsValue.OutputCondition>();
 
