@@ -1,3 +1,5 @@
+namespace SELLELOR.Controller
+{
 [System.CodeDom.Compiler.GeneratedCode("System.ServiceModel", "3.0.0.0")]
 [System.ServiceModel.ServiceContract(Namespace = "http://www.kyoceramita.com/ws/sellelor_settings", ConfigurationName = "sellelor_settings")]
 public interface sellelor_settings
@@ -69,4 +71,5 @@ public interface sellelor_settings
     [System.ServiceModel.OperationContract(Action = "http://www.kyoceramita.com/ws/sellelor_settings/get_metadata", ReplyAction = "*")]
     [System.ServiceModel.XmlSerializerFormat()]
     get_metadataResponse1 get_metadata(get_metadataRequest1 request);
+}
 }

@@ -597,6 +597,7 @@ namespace SELLELOR.Controller.SoapController
                     else if (get_response.result == RESULT_CODE_TYPE.ALL_GET_COMPLETE)
                     {
                         logger.Debug("HPSoapController GetWorkflowList(): \"ALL_GET_COMPLETE\" is returned from MFP");
+                        GetWorkflowReferenceDataListfromSoapData(get_response.sending_workflow_information, ref workflowList);
                         break;
                     }
                     else if ((get_response.result == RESULT_CODE_TYPE.OK) ||

@@ -407,9 +407,11 @@ namespace SELLELOR.Controller {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/sellelor_settings")]
     public enum ACCESS_LEVEL_TYPE {
         
-        DEFAULT_ADMINISTRATOR,
+        [System.Xml.Serialization.XmlEnumAttribute("DEFAULT_ADMINISTRATOR")]
+        DEFAULT_ADMIN,
         
-        ADMINISTRATOR,
+        [System.Xml.Serialization.XmlEnumAttribute("ADMINISTRATOR")]
+        ADMIN,
         
         USER,
     }
@@ -431,9 +433,11 @@ namespace SELLELOR.Controller {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/sellelor_settings")]
     public enum AUTHENTICATION_STATUS_TYPE {
         
-        LOCAL_AUTHENTICATION,
+        [System.Xml.Serialization.XmlEnumAttribute("LOCAL_AUTHENTICATION")]
+        LOCAL,
         
-        NETWORK_AUTHENTICATION,
+        [System.Xml.Serialization.XmlEnumAttribute("NETWORK_AUTHENTICATION")]
+        NETWORK,
         
         OFF,
     }
@@ -444,9 +448,11 @@ namespace SELLELOR.Controller {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/sellelor_settings")]
     public enum AUTHENTICATION_TYPE {
         
-        LOCAL_AUTHENTICATION,
+        [System.Xml.Serialization.XmlEnumAttribute("LOCAL_AUTHENTICATION")]
+        LOCAL,
         
-        NETWORK_AUTHENTICATION,
+        [System.Xml.Serialization.XmlEnumAttribute("NETWORK_AUTHENTICATION")]
+        NETWORK,
     }
     
     // CÓDIGO GERADO. NÃO MODIFICAR
@@ -479,65 +485,95 @@ namespace SELLELOR.Controller {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/sellelor_settings")]
     public enum EXPOSURE_LEVEL_TYPE {
         
-        AUTO,
+        [System.Xml.Serialization.XmlEnumAttribute("AUTO")]
+        Auto,
         
-        NEGATIVE_7,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_7")]
+        Negative70,
         
-        NEGATIVE_6_5,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_6_5")]
+        Negative65,
         
-        NEGATIVE_6,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_6")]
+        Negative60,
         
-        NEGATIVE_5_5,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_5_5")]
+        Negative55,
         
-        NEGATIVE_5,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_5")]
+        Negative50,
         
-        NEGATIVE_4_5,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_4_5")]
+        Negative45,
         
-        NEGATIVE_4,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_4")]
+        Negative40,
         
-        NEGATIVE_3_5,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_3_5")]
+        Negative35,
         
-        NEGATIVE_3,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_3")]
+        Negative30,
         
-        NEGATIVE_2_5,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_2_5")]
+        Negative25,
         
-        NEGATIVE_2,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_2")]
+        Negative20,
         
-        NEGATIVE_1_5,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_1_5")]
+        Negative15,
         
-        NEGATIVE_1,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_1")]
+        Negative10,
         
-        NEGATIVE_0_5,
+        [System.Xml.Serialization.XmlEnumAttribute("NEGATIVE_0_5")]
+        Negative05,
         
-        NEUTRAL_0,
+        [System.Xml.Serialization.XmlEnumAttribute("NEUTRAL_0")]
+        Neutral00,
         
-        POSITIVE_0_5,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_0_5")]
+        Positive05,
         
-        POSITIVE_1,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_1")]
+        Positive10,
         
-        POSITIVE_1_5,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_1_5")]
+        Positive15,
         
-        POSITIVE_2,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_2")]
+        Positive20,
         
-        POSITIVE_2_5,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_2_5")]
+        Positive25,
         
-        POSITIVE_3,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_3")]
+        Positive30,
         
-        POSITIVE_3_5,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_3_5")]
+        Positive35,
         
-        POSITIVE_4,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_4")]
+        Positive40,
         
-        POSITIVE_4_5,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_4_5")]
+        Positive45,
         
-        POSITIVE_5,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_5")]
+        Positive50,
         
-        POSITIVE_5_5,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_5_5")]
+        Positive55,
         
-        POSITIVE_6,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_6")]
+        Positive60,
         
-        POSITIVE_6_5,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_6_5")]
+        Positive65,
         
-        POSITIVE_7,
+        [System.Xml.Serialization.XmlEnumAttribute("POSITIVE_7")]
+        Positive70,
     }
     
     // CÓDIGO GERADO. NÃO MODIFICAR
@@ -552,7 +588,8 @@ namespace SELLELOR.Controller {
         
         JPEG,
         
-        HIGH_COMPRESSION_PDF,
+        [System.Xml.Serialization.XmlEnumAttribute("HIGH_COMPRESSION_PDF")]
+        HIGHCOMPRESSEDPDF,
     }
     
     // CÓDIGO GERADO. NÃO MODIFICAR
@@ -561,15 +598,18 @@ namespace SELLELOR.Controller {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/sellelor_settings")]
     public enum IMAGE_MODE_TYPE {
         
-        FULL_COLOR,
+        [System.Xml.Serialization.XmlEnumAttribute("FULL_COLOR")]
+        COLOR,
         
         GRAYSCALE,
         
-        BLACK_AND_WHITE,
+        [System.Xml.Serialization.XmlEnumAttribute("BLACK_AND_WHITE")]
+        BINARY,
         
         AUTO,
         
-        AUTO_BLACK_AND_WHITE,
+        [System.Xml.Serialization.XmlEnumAttribute("AUTO_BLACK_AND_WHITE")]
+        AUTO_BINARY,
         
         AUTO_GRAYSCALE,
     }
@@ -582,11 +622,14 @@ namespace SELLELOR.Controller {
         
         SELECT_ITEM,
         
-        INPUT_COMMENT,
+        [System.Xml.Serialization.XmlEnumAttribute("INPUT_COMMENT")]
+        ENTER_COMMENT,
         
-        INPUT_NUMERICAL_VALUE,
+        [System.Xml.Serialization.XmlEnumAttribute("INPUT_NUMERICAL_VALUE")]
+        ENTER_NUMBER,
         
-        SET_DATE,
+        [System.Xml.Serialization.XmlEnumAttribute("SET_DATE")]
+        SET_DATE_TIME,
     }
     
     // CÓDIGO GERADO. NÃO MODIFICAR
@@ -625,7 +668,8 @@ namespace SELLELOR.Controller {
         
         TEXT,
         
-        TEXT_AND_PHOTO,
+        [System.Xml.Serialization.XmlEnumAttribute("TEXT_AND_PHOTO")]
+        TEXTANDPHOTO,
         
         PHOTO,
         
@@ -685,19 +729,24 @@ namespace SELLELOR.Controller {
         
         STATEMENT_R,
         
-        _11_X_15,
+        [System.Xml.Serialization.XmlEnumAttribute("_11_X_15")]
+        _11x15_in,
         
-        _8_5_X_13_5,
+        [System.Xml.Serialization.XmlEnumAttribute("_8_5_X_13_5")]
+        _8_5x13_5_in,
         
         OFICIO_II,
         
         FOLIO,
         
-        _8K,
+        [System.Xml.Serialization.XmlEnumAttribute("_8K")]
+        _8k,
         
-        _16K,
+        [System.Xml.Serialization.XmlEnumAttribute("_16K")]
+        _16k,
         
-        _16K_R,
+        [System.Xml.Serialization.XmlEnumAttribute("_16K_R")]
+        _16k_R,
         
         HAGAKI,
         
@@ -732,7 +781,8 @@ namespace SELLELOR.Controller {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/sellelor_settings")]
     public enum OWNER_TYPE {
         
-        LOCAL_USER,
+        [System.Xml.Serialization.XmlEnumAttribute("LOCAL_USER")]
+        LOCAL,
         
         NETWORK_USER,
     }
@@ -765,7 +815,8 @@ namespace SELLELOR.Controller {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/sellelor_settings")]
     public enum RESULT_CODE_TYPE {
         
-        SUCCESS,
+        [System.Xml.Serialization.XmlEnumAttribute("SUCCESS")]
+        OK,
         
         INTERNAL_ERROR,
         
@@ -787,9 +838,11 @@ namespace SELLELOR.Controller {
         
         INVALID_VALUE_ERROR,
         
-        INDIVIDUAL_ERROR,
+        [System.Xml.Serialization.XmlEnumAttribute("INDIVIDUAL_ERROR")]
+        DIFFERENT_PASSWORD,
         
-        PREPARING_NOW,
+        [System.Xml.Serialization.XmlEnumAttribute("PREPARING_NOW")]
+        WAIT,
         
         OVERLAPED_ID_ERROR,
         
@@ -810,17 +863,23 @@ namespace SELLELOR.Controller {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/sellelor_settings")]
     public enum SCAN_RESOLUTION_TYPE {
         
-        RESOLUTION_200X100,
+        [System.Xml.Serialization.XmlEnumAttribute("RESOLUTION_200X100")]
+        Res200x100,
         
-        RESOLUTION_200X200,
+        [System.Xml.Serialization.XmlEnumAttribute("RESOLUTION_200X200")]
+        Res200x200,
         
-        RESOLUTION_200X400,
+        [System.Xml.Serialization.XmlEnumAttribute("RESOLUTION_200X400")]
+        Res200x400,
         
-        RESOLUTION_300X300,
+        [System.Xml.Serialization.XmlEnumAttribute("RESOLUTION_300X300")]
+        Res300x300,
         
-        RESOLUTION_400X400,
+        [System.Xml.Serialization.XmlEnumAttribute("RESOLUTION_400X400")]
+        Res400x400,
         
-        RESOLUTION_600X600,
+        [System.Xml.Serialization.XmlEnumAttribute("RESOLUTION_600X600")]
+        Res600x600,
     }
     
     // CÓDIGO GERADO. NÃO MODIFICAR
@@ -853,17 +912,21 @@ namespace SELLELOR.Controller {
         
         STATEMENT,
         
-        _11_X_15,
+        [System.Xml.Serialization.XmlEnumAttribute("_11_X_15")]
+        _11x15_in,
         
-        _8_5_X_13_5,
+        [System.Xml.Serialization.XmlEnumAttribute("_8_5_X_13_5")]
+        _8_5x13_5_in,
         
         OFICIO_II,
         
         FOLIO,
         
-        _8K,
+        [System.Xml.Serialization.XmlEnumAttribute("_8K")]
+        _8k,
         
-        _16K,
+        [System.Xml.Serialization.XmlEnumAttribute("_16K")]
+        _16k,
         
         HAGAKI,
         
