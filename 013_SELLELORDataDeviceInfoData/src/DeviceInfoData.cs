@@ -632,12 +632,17 @@ namespace SELLELOR.Data.DeviceInfoData
                 public AUTHENTICATION_TYPE authtype;
             }
 
+            /// <summary>
+            /// Stored by the first name of each value; FM11T_OR_LATER is the Sheet Extension
+            /// controller's name for SE.
+            /// </summary>
             public enum SUPPORT_TYPE
             {
                 None,
                 HP,
                 HPNotInstall,
-                SE
+                SE,
+                FM11T_OR_LATER = SE
             }
 
             private string sIPAddress;

@@ -1580,7 +1580,7 @@ namespace SELLELOR.Controller.SoapController{
                     data.OwnerTypeData = WorkflowSettingsValue.OwnerType.NotSet;
                 if (workflowInformationItem.common.published_setting != null && workflowInformationItem.common.published_setting.Length != 0)
                 {
-                    if (workflowInformationItem.common.published_setting == "FREE")
+                    if (workflowInformationItem.common.published_setting == "SHARED")
                         data.PublicityData = WorkflowSettingsValue.Publicity.Published;
                     else
                         data.PublicityData = WorkflowSettingsValue.Publicity.None;
