@@ -457,7 +457,7 @@ namespace SELLELOR.Applications.OptionSettings.GUI
 				// OKボタンがクリックされたとき
 				if(dialogReturnValue == DialogResult.OK)
 				{
-					this.textBox_ErrorFolder.Text = folderDilaog.SelectedPath.ToString();			// 選択パスを表示
+					this.textBox_ErrorFolder.Text = folderDilaog.SelectedPath.ToString().Replace(Path.DirectorySeparatorChar, '\\');			// 選択パスを表示
 					// Setting Text has already run the character filter in TextChanged. Focusing
 					// the box makes Validating run when the user leaves it.
 					this.textBox_ErrorFolder.Select();
@@ -911,7 +911,7 @@ namespace SELLELOR.Applications.OptionSettings.GUI
                 // OKボタンがクリックされたとき
                 if (dialogReturnValue == DialogResult.OK)
                 {
-                    this.textBox_BinFolder.Text = folderDilaog.SelectedPath.ToString();			// 選択パスを表示
+                    this.textBox_BinFolder.Text = folderDilaog.SelectedPath.ToString().Replace(Path.DirectorySeparatorChar, '\\');			// 選択パスを表示
                     this.textBox_BinFolder.Select();
                 }
             }

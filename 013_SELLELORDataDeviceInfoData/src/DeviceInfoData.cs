@@ -185,8 +185,9 @@ namespace SELLELOR.Data.DeviceInfoData
                     {
                         // An update needs both MAC and serial to match, unlike Add and Delete,
                         // which accept either. Changing one of them through an update returns
-                        // false and writes nothing.
-                        if (info.MacAddress == data.MacAddress && info.SerialNumber == data.SerialNumber)
+                        // false and writes nothing. The address must match too: devices added by
+                        // address alone all have an empty MAC and serial.
+                        if (info.MacAddress == data.MacAddress && info.SerialNumber == data.SerialNumber && info.IPAddress == data.IPAddress)
                         {
 							// The entry is replaced at the same index so the order in the file
 							// stays the same. The method returns right after this, so the foreach
@@ -250,10 +251,10 @@ namespace SELLELOR.Data.DeviceInfoData
                     int iIndex = 0;
                     foreach (DeviceSettingsValue info in deviceInfoList)
                     {
-                        // Only the first entry that matches on MAC or serial is removed. The
-                        // immediate return ends the foreach before the changed list is enumerated
-                        // again.
-                        if (info.MacAddress == data.MacAddress || info.SerialNumber == data.SerialNumber)
+                        // Only the first entry that matches on MAC or serial, and on the address
+                        // (see Update), is removed. The immediate return ends the foreach before
+                        // the changed list is enumerated again.
+                        if ((info.MacAddress == data.MacAddress || info.SerialNumber == data.SerialNumber) && info.IPAddress == data.IPAddress)
                         {
                             deviceInfoList.RemoveAt(iIndex);
 
