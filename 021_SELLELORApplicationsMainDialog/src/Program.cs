@@ -13,7 +13,9 @@ namespace SELLELOR.Applications.MainDialog
             // Inside this namespace "Application" names SELLELOR.Applications.MainDialog.Application.
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
-            System.Windows.Forms.Application.Run(new GUI.MainList());
+            GUI.MainList mainList = new GUI.MainList();
+            mainList.ListenForDeliveries();
+            System.Windows.Forms.Application.Run(mainList);
         }
     }
 }

@@ -3,11 +3,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Resources;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Ipc;
+using System.Runtime.Remoting.Lifetime;
 using System.Windows.Forms;
 using log4net;
 using SELLELOR.Applications.MainDialog.Application;
 using SELLELOR.Data.DeviceInfoData;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
+using SELLELOR.Services.Monitoring.RemoteTranceObject;
 
 namespace SELLELOR.Applications.MainDialog.GUI
 {
@@ -144,6 +149,41 @@ namespace SELLELOR.Applications.MainDialog.GUI
             {
                 dlg.ShowDialog(this);
             }
+        }
+
+        /// <summary>
+        /// Publishes the ClassFileInfo that the service calls after each delivery from a folder
+        /// whose pop-up flag is on (SELLELORService.SetChannel is its client), and shows each
+        /// delivery in a pop-up.
+        /// </summary>
+        public void ListenForDeliveries()
+        {
+            // Security is asked for where the channel can give it, as in the service.
+            ChannelServices.RegisterChannel(new IpcServerChannel("processfmu"), Environment.OSVersion.Platform == PlatformID.Win32NT);
+            // Published for the life of the app, not for the default five idle minutes.
+            LifetimeServices.LeaseTime = TimeSpan.Zero;
+            ClassFileInfo fileInfo = new ClassFileInfo();
+            fileInfo.OnTrance += delegate(ClassFileInfo.ClassFileInfoEventArg e) { this.BeginInvoke(new Action(() => this.ShowDelivery(e))); };
+            RemotingServices.Marshal(fileInfo, "SellelorObject.rem");
+        }
+
+        private void ShowDelivery(ClassFileInfo.ClassFileInfoEventArg e)
+        {
+            Form popup = new Form();
+            popup.Text = resmgr.GetString("IDS_DELIVERY");
+            popup.Size = new System.Drawing.Size(480, 240);
+            TextBox textBox = new TextBox();
+            textBox.Multiline = true;
+            textBox.ReadOnly = true;
+            textBox.ScrollBars = ScrollBars.Vertical;
+            textBox.Dock = DockStyle.Fill;
+            List<string> lines = new List<string>();
+            lines.Add(string.Format(resmgr.GetString("IDS_DELIVERY_FROM"), e.SourceFilePath));
+            lines.Add(string.Format(resmgr.GetString("IDS_DELIVERY_TO"), e.DestFilePath));
+            lines.AddRange(e.FileList);
+            textBox.Lines = lines.ToArray();
+            popup.Controls.Add(textBox);
+            popup.Show(this);
         }
 
         private void button_Close_Click(object sender, EventArgs e)
