@@ -261,8 +261,10 @@ namespace SELLELOR.Applications.MonitoringFolder.GUI
             // makes the unknown-user message win in that case.
             if (!isUserValid(strCompleteUser))
             {
-                errorProvider1.BlinkRate = 0;
-                errorProvider2.BlinkRate = 0;
+                // Mono's ErrorProvider refuses a rate of 0 once an error is shown (its timer needs a
+                // positive interval); the default 250 with NeverBlink keeps the icon still.
+                errorProvider1.BlinkRate = 250;
+                errorProvider2.BlinkRate = 250;
                 errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                 errorProvider2.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                 errorProvider1.SetError(this.labelUsername, MonitoringFolderDlg.resmgr.GetString("exc_unknown_user"));
@@ -272,8 +274,8 @@ namespace SELLELOR.Applications.MonitoringFolder.GUI
             }
             else if (isExistingAccount)
             {
-                errorProvider1.BlinkRate = 0;
-                errorProvider2.BlinkRate = 0;
+                errorProvider1.BlinkRate = 250;
+                errorProvider2.BlinkRate = 250;
                 errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                 errorProvider2.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                 errorProvider1.SetError(this.labelUsername, MonitoringFolderDlg.resmgr.GetString("exc_list_overwrite_combination"));

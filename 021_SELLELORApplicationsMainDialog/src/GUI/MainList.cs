@@ -138,6 +138,14 @@ namespace SELLELOR.Applications.MainDialog.GUI
             this.LoadDeviceList();
         }
 
+        private void button_MonitoringFolder_Click(object sender, EventArgs e)
+        {
+            using (SELLELOR.Applications.MonitoringFolder.GUI.MonitoringFolderDlg dlg = new SELLELOR.Applications.MonitoringFolder.GUI.MonitoringFolderDlg())
+            {
+                dlg.ShowDialog(this);
+            }
+        }
+
         private void button_OptionSettings_Click(object sender, EventArgs e)
         {
             using (SELLELOR.Applications.OptionSettings.GUI.OptionSettingsDlg dlg = new SELLELOR.Applications.OptionSettings.GUI.OptionSettingsDlg())
@@ -257,9 +265,9 @@ namespace SELLELOR.Applications.MainDialog.GUI
             // button_MonitoringFolder
             // 
             resources.ApplyResources(this.button_MonitoringFolder, "button_MonitoringFolder");
-            this.button_MonitoringFolder.Enabled = false;
             this.button_MonitoringFolder.Name = "button_MonitoringFolder";
             this.button_MonitoringFolder.UseVisualStyleBackColor = true;
+            this.button_MonitoringFolder.Click += new System.EventHandler(this.button_MonitoringFolder_Click);
             // 
             // button_OptionSettings
             // 
