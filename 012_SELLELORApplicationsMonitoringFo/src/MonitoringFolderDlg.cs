@@ -42,6 +42,10 @@ namespace SELLELOR.Applications.MonitoringFolder.GUI
             this.errorProvider1 = new CustomErrorProvider(components);
             this.errorProvider1.ContainerControl = this;
             this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
+            // Mono's NumericUpDown leaves the first typed edit out of Value when code last set its
+            // text to the text it had (as EndInit does); a real change of the text clears that.
+            this.numericUpDown_Interval.Value = 1;
+            this.numericUpDown_Interval.Value = 0;
             this.LoadFolderList();
         }
 
