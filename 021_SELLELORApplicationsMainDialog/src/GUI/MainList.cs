@@ -146,6 +146,14 @@ namespace SELLELOR.Applications.MainDialog.GUI
             }
         }
 
+        private void button_DistributionSettings_Click(object sender, EventArgs e)
+        {
+            using (SELLELOR.Applications.DistributionSettings.GUI.DistributionSettingsDlg dlg = new SELLELOR.Applications.DistributionSettings.GUI.DistributionSettingsDlg())
+            {
+                dlg.ShowDialog(this);
+            }
+        }
+
         private void button_Close_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -250,9 +258,9 @@ namespace SELLELOR.Applications.MainDialog.GUI
             // button_DistributionSettings
             // 
             resources.ApplyResources(this.button_DistributionSettings, "button_DistributionSettings");
-            this.button_DistributionSettings.Enabled = false;
             this.button_DistributionSettings.Name = "button_DistributionSettings";
             this.button_DistributionSettings.UseVisualStyleBackColor = true;
+            this.button_DistributionSettings.Click += new System.EventHandler(this.button_DistributionSettings_Click);
             // 
             // button_MonitoringFolder
             // 
