@@ -181,7 +181,9 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI
             this.error = false;
             if (!match.Success && textBox_username.Text != String.Empty)
             {
-                errorProvider1.BlinkRate = 0;
+                // Mono's ErrorProvider needs a positive rate to show an error; NeverBlink keeps
+                // the icon still.
+                errorProvider1.BlinkRate = 250;
                 errorProvider1.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
                 errorProvider1.SetError(this.label_username, resmgr.GetString("IDS_Input_value"));
                 this.DialogResult = DialogResult.None;
