@@ -51,6 +51,38 @@ namespace SELLELOR.Tests
         }
 
         [Fact]
+        public void S7_HistoryIsTrimmedTo1500AndDeletedByDate()
+        {
+            Install.ClearStores();
+            DateTime first = new DateTime(2026, 1, 1, 8, 0, 0);
+            System.Text.StringBuilder xml = new System.Text.StringBuilder("<distributionhistorysettings>");
+            for (int i = 0; i < 1500; i++)
+                xml.AppendFormat("<data><result>Fail</result><filename>f{0}.pdf</filename><distributiondate>{1:yyyyMMddHHmmss}</distributiondate></data>", i, first.AddMinutes(i));
+            string plain = Path.Combine(Install.Dir, "Data", "history.xml");
+            File.WriteAllText(plain, xml.Append("</distributionhistorysettings>").ToString());
+            Assert.True(new SELLELOR.Controller.EncryptFile.EncryptFile().EncryptDataFile(plain, Path.Combine(Install.Dir, "Data", "DistributionHistoryData")));
+
+            DistributionHistoryData history = new DistributionHistoryData();
+            DistributionHistoryDataValue added = new DistributionHistoryDataValue();
+            added.FileName = "new.pdf";
+            added.DistributionDate = first.AddDays(30);
+            Assert.True(history.AddDistributionHistory(added));
+            var entries = history.GetDistributionHistoryList();
+            Assert.Equal(1500, entries.Count);
+            Assert.Equal("f1.pdf", entries[0].FileName);
+            Assert.Equal(DistributionHistoryDataValue.SendingResult.Fail, entries[0].Result);
+            Assert.Equal("new.pdf", entries[1499].FileName);
+
+            DistributionHistoryDataValue byDate = new DistributionHistoryDataValue();
+            byDate.DistributionDate = first.AddMinutes(2);
+            Assert.True(history.DeleteDistributionHistoryData(byDate));
+            Assert.False(history.DeleteDistributionHistoryData(byDate));
+            entries = history.GetDistributionHistoryList();
+            Assert.Equal(1499, entries.Count);
+            Assert.DoesNotContain(entries, e => e.FileName == "f2.pdf");
+        }
+
+        [Fact]
         public void S1_WithNoWatchedFolderTheServiceEnds()
         {
             Install.ClearStores();
