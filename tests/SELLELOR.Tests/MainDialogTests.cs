@@ -146,6 +146,15 @@ namespace SELLELOR.Tests
                 Assert.True(Find<RadioButton>(dialog, "radioButton_UserLocalAuthentication").Checked);
                 Assert.True(Find<CheckBox>(dialog, "checkBox_SSLSettings").Checked);
             }
+
+            // A user name past 64 characters is refused: the error is shown, nothing is saved.
+            using (CommunicationSettingsDlg dialog = Open(new CommunicationSettingsDlg(devices[0])))
+            {
+                Find<TextBox>(dialog, "textBox_username").Text = new string('a', 65);
+                Find<Button>(dialog, "btn_Okay").PerformClick();
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+            }
+            Assert.Equal("", new DeviceInfoData().GetDeviceInfoList()[0].CommunicationData.strUserName);
         }
 
         [Fact]
