@@ -605,7 +605,8 @@ namespace SELLELOR.Data.DeviceInfoData
                 Network,
                 Off,
                 LOCAL = Local, NETWORK = Network,
-                TYPE_LOGIN = Local, TYPE_SNMP = Off
+                TYPE_LOGIN = Local, TYPE_SNMP = Off,
+                ECOSYS_ID = Local, BASIC_AUTH = Local, WINDOWS_AUTH = Network, ADVANCED_AUTH = Off
             }
 
             /// <summary>
@@ -634,7 +635,8 @@ namespace SELLELOR.Data.DeviceInfoData
 
             /// <summary>
             /// Stored by the first name of each value; FM11T_OR_LATER is the Sheet Extension
-            /// controller's name for SE.
+            /// controller's name for SE, the others those of FrontPanelTemplateDlg (011) and
+            /// DataConverter (008). MIFARE and Z2 name devices this suite does not reach.
             /// </summary>
             public enum SUPPORT_TYPE
             {
@@ -642,7 +644,12 @@ namespace SELLELOR.Data.DeviceInfoData
                 HP,
                 HPNotInstall,
                 SE,
-                FM11T_OR_LATER = SE
+                FM11T_OR_LATER = SE,
+                NotKnoun = None, UNKNOWN = None, HyPASNotInstall = HPNotInstall, NOT_SUPPORT = HPNotInstall,
+                HyPASType = HP, HP_SUPPORT = HP, HYPAS = HP, WORKFLOW = HP, SELLELOR = HP, MEP = HP,
+                SESType = SE, SE_SUPPORT = SE, SHEET_EXTENSION = SE, SHEET_ACTION = SE, FUJITSU = SE, SHARP = SE,
+                SAGITTARIUS = SE, SEDNA = SE, MIP = SE,
+                MIFARE = 4, Z2 = 5
             }
 
             private string sIPAddress;

@@ -54,7 +54,9 @@ namespace SELLELOR.Data.SupportModels
         {
             HP,
             SE,
-            Other
+            Other,
+            // The names DataConverter (008) uses
+            MEP = HP, MIP_USER = SE
         };
         #endregion
 

@@ -11,12 +11,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 	using log4net;
 	using log4net.Config;
 	using SELLELOR.Applications.MainDialog.GUI;
-	using SELLELOR.Applications.MainDialog.Common;
-	using SELLELOR.Connection;
 	using SELLELOR.Data.FolderOperator;
 	using SELLELOR.Controller.SendFileController;
-	using SELLELOR.Data.CmpSupport;
-	using SELLELOR.Data.XmlPreference;
 	using SELLELOR.Applications.FrontPanelTemplate.Properties;
 	using System.Collections.Generic;
 
@@ -68,10 +64,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// Scrolls so the moved row stays visible at its new position.
 				this.dataGridView_ItemList.FirstDisplayedScrollingRowIndex = nModeSelect + 1;
 
-				// Refreshes the choice-related controls for the new selection, and bReorderedItems
-				// then records that the choice order changed.
+				// Refreshes the choice-related controls for the new selection, and the new order
+				// is kept for the selected control, as in button_itemUP_Click.
 				dataGridView_ItemList_Click(sender, e);
-				bReorderedItems = true;
+				m_Items[dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString()] = getNewItemsFromDataSet();
 
 			}
 			catch (Exception ex1)

@@ -8,11 +8,9 @@ using System.Resources;
 using System.Net;
 using System.Xml.Serialization;
 
-using SELLELOR.Applications.FrontPanelTemplate.App;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
 using SELLELOR.Controller.SoapController.ValueObject;
 using SELLELOR.Controller.SoapController;
-using SELLELOR.Controller.SendFileController.Soap;
 using SELLELOR.Controller.EncryptFile;
 using log4net;
 
@@ -345,10 +343,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         BandW.originalImage = WorkflowSettingsValue.OriginalImage.High;
                         break;
                     case 1:
-                        BandW.originalImage = WorkflowSettingsValue.OriginalImage.Low;
+                        BandW.originalImage = WorkflowSettingsValue.OriginalImage.Mid;
                         break;
                     case 2:
-                        BandW.originalImage = WorkflowSettingsValue.OriginalImage.Mid;
+                        BandW.originalImage = WorkflowSettingsValue.OriginalImage.Low;
                         break;
                     case 3:
                         BandW.originalImage = WorkflowSettingsValue.OriginalImage.NO_NEED;
@@ -425,7 +423,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                             ColorG.jpegImage = WorkflowSettingsValue.JpegImage.High2;
                             break;
                         case 3:
-                            ColorG.jpegImage = WorkflowSettingsValue.JpegImage.Standard;
+                            ColorG.jpegImage = WorkflowSettingsValue.JpegImage.LowLow;
                             break;
                         case 4:
                             ColorG.jpegImage = WorkflowSettingsValue.JpegImage.Smaller;
@@ -444,10 +442,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         ColorG.originalImage = WorkflowSettingsValue.OriginalImage.High;
                         break;
                     case 1:
-                        ColorG.originalImage = WorkflowSettingsValue.OriginalImage.Low;
+                        ColorG.originalImage = WorkflowSettingsValue.OriginalImage.Mid;
                         break;
                     case 2:
-                        ColorG.originalImage = WorkflowSettingsValue.OriginalImage.Mid;
+                        ColorG.originalImage = WorkflowSettingsValue.OriginalImage.Low;
                         break;
                     default:
                         ColorG.originalImage = WorkflowSettingsValue.OriginalImage.NOPPOSITE;

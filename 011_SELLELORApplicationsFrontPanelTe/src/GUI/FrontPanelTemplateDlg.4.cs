@@ -1,12 +1,9 @@
 namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 {
-    using SELLELOR.Applications.FrontPanelTemplate.Common;
-    using SELLELOR.Applications.FrontPanelTemplate.Controller;
     using SELLELOR.Applications.MainDialog;
     using SELLELOR.Applications.MainDialog.Application;
     using SELLELOR.Applications.MainDialog.Application.Discovery;
-    using SELLELOR.Applications.MainDialog.Application.NetworkInterface;
-    using SELLELOR.Controller.FolderOperator;
+    using SELLELOR.Data.FolderOperator;
     using SELLELOR.Controller.SoapController;
     using SELLELOR.Controller.SoapController.Exceptions;
     using SELLELOR.Controller.SoapController.ValueObject;
@@ -41,7 +38,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 if (textBox_WorkflowName.Text.Trim().Equals(""))
                 {
                     this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                    this.errorProvider1.SetError(label_WorkflowName, this.resmgr.GetString("exc_required_item"));
+                    this.errorProvider1.SetError(label_WorkflowName, resmgr.GetString("exc_required_item"));
                     this.textBox_WorkflowName.Select();
 
                     errorWarning = true;
@@ -55,7 +52,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 if (textBox_IPaddress.Text.Equals(""))
                 {
                     this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                    this.errorProvider1.SetError(label_Ipaddress, this.resmgr.GetString("exc_required_item"));
+                    this.errorProvider1.SetError(label_Ipaddress, resmgr.GetString("exc_required_item"));
                     this.textBox_IPaddress.Select();
 
                     errorWarning = true;
@@ -74,7 +71,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         if (Uri.CheckHostName(targetHost) == UriHostNameType.Unknown || !DiscoveryHelper.IsHostNameValid(targetHost))
                         {
                             this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                            this.errorProvider1.SetError(label_Ipaddress, this.resmgr.GetString("IDS_Input_value"));
+                            this.errorProvider1.SetError(label_Ipaddress, resmgr.GetString("IDS_Input_value"));
                             this.tabControl_workflow.SelectedIndex = 0;
                             this.textBox_IPaddress.Select();
 
@@ -93,7 +90,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 if (textBox_ShareFolder.Text.Equals(""))
                 {
                     this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                    this.errorProvider1.SetError(label_ShareFolder, this.resmgr.GetString("exc_required_item"));
+                    this.errorProvider1.SetError(label_ShareFolder, resmgr.GetString("exc_required_item"));
                     this.tabControl_workflow.SelectedIndex = 0;
                     this.textBox_ShareFolder.Select();
                     errorWarning = true;
@@ -109,7 +106,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     && textBox_OwnerName.Enabled)
                 {
                     this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                    this.errorProvider1.SetError(label_OwnerName, this.resmgr.GetString("exc_required_item"));
+                    this.errorProvider1.SetError(label_OwnerName, resmgr.GetString("exc_required_item"));
                     this.tabControl_workflow.SelectedIndex = 0;
 
                     errorWarning = true;
@@ -125,7 +122,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 if (textBox_FileName.Text.Trim().Equals(""))
                 {
                     this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                    this.errorProvider1.SetError(label_FileName, this.resmgr.GetString("exc_required_item"));
+                    this.errorProvider1.SetError(label_FileName, resmgr.GetString("exc_required_item"));
                     this.tabControl_workflow.SelectedIndex = 0;
                     errorWarning = true;
                     this.textBox_FileName.Select();
@@ -148,7 +145,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                             if (!(row[0].ToString().Equals(this.textBox_WorkflowNumber.Text)) && row[1].ToString().Equals(this.textBox_WorkflowName.Text.Trim()))
                             {
                                 this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                                this.errorProvider1.SetError(label_WorkflowName, this.resmgr.GetString("exc_list_ovewrite"));
+                                this.errorProvider1.SetError(label_WorkflowName, resmgr.GetString("exc_list_ovewrite"));
                                 this.tabControl_workflow.SelectedIndex = 0;
                                 errorWarning = true;
                                 this.textBox_WorkflowName.Select();
@@ -160,7 +157,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                             if (row[1].ToString().Equals(this.textBox_WorkflowName.Text.Trim()))
                             {
                                 this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                                this.errorProvider1.SetError(label_WorkflowName, this.resmgr.GetString("exc_list_ovewrite"));
+                                this.errorProvider1.SetError(label_WorkflowName, resmgr.GetString("exc_list_ovewrite"));
                                 this.tabControl_workflow.SelectedIndex = 0;
                                 errorWarning = true;
                                 this.textBox_WorkflowName.Select();
@@ -178,7 +175,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     {
                         this.errorProvider1.BlinkRate = 0;
                         this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                        this.errorProvider1.SetError(labelControlList, this.resmgr.GetString("exc_required_item"));
+                        this.errorProvider1.SetError(labelControlList, resmgr.GetString("exc_required_item"));
                         this.tabControl_workflow.SelectedIndex = 1;
                         errorWarning = true;
                     }
@@ -262,7 +259,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                 }
                                 this.errorProvider1.BlinkRate = 0;
                                 this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                                this.errorProvider1.SetError(labelSelectionList, this.resmgr.GetString("exc_required_item"));
+                                this.errorProvider1.SetError(labelSelectionList, resmgr.GetString("exc_required_item"));
                                 bErrorSettings = true;
                                 return;
                             }
@@ -321,7 +318,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 }
                 else if (bPasswordLockError)
                 {
-                    MessageBox.Show(this, this.resmgr.GetString("IDS_PASSWORD_LOCK_ERROR"),
+                    MessageBox.Show(this, resmgr.GetString("IDS_PASSWORD_LOCK_ERROR"),
                         this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     bPasswordLockError = false;
                     if (dataGridView_WorkflowSettings.SelectedRows.Count > 0)
@@ -333,7 +330,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 }
                 else if (bPasswordPolicyError)
                 {
-                    MessageBox.Show(this, this.resmgr.GetString("IDS_PASSWORD_POLICY_ERROR"),
+                    MessageBox.Show(this, resmgr.GetString("IDS_PASSWORD_POLICY_ERROR"),
                         this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     bPasswordPolicyError = false;
                     if (dataGridView_WorkflowSettings.SelectedRows.Count > 0)
@@ -345,7 +342,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 }
                 else if (bPasswordExpiredError)
                 {
-                    MessageBox.Show(this, this.resmgr.GetString("IDS_PASSWORD_EXPIRED_ERROR"),
+                    MessageBox.Show(this, resmgr.GetString("IDS_PASSWORD_EXPIRED_ERROR"),
                         this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     bPasswordExpiredError = false;
                     this.Activate();
@@ -359,23 +356,23 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 else if (authenticationError)
                 {
                     //changed the authentication of the setting
-                    MessageBox.Show(this, this.resmgr.GetString("exc_authenticate_error"),
+                    MessageBox.Show(this, resmgr.GetString("exc_authenticate_error"),
                        this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     authenticationError = false;
                 }
                 else if (bUpdateWorkflowError)
                 {
-                    MessageBox.Show(this, this.resmgr.GetString("exc_edit_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(this, resmgr.GetString("exc_edit_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     bUpdateWorkflowError = false;
                 }
                 else if (bAccessError)
                 {
-                    MessageBox.Show(this, this.resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(this, resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     bAccessError = false;
                 }
                 else if (bMaxInfoError)
                 {
-                    MessageBox.Show(this, this.resmgr.GetString("exc_list_max"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(this, resmgr.GetString("exc_list_max"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     bMaxInfoError = false;
                 }
                 else
@@ -405,7 +402,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         // delete all workflow data
         public void deleteAllWorkflow(bool isEnableMessageBox)
         {
-            this.logger.Debug("FrontPanelTemplateDlg : deleteAllWorkflow(): was called...");
+            logger.Debug("FrontPanelTemplateDlg : deleteAllWorkflow(): was called...");
 
             ISoapContoller workflowController = null;
 
@@ -444,7 +441,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             // A failed logout only skips the finish log line. Any deletions already sent are not
             // rolled back.
             if (!controllerLogout(workflowController, isEnableMessageBox)) return;
-            this.logger.Debug("FrontPanelTemplateDlg : deleteAllWorkflow() Finish");
+            logger.Debug("FrontPanelTemplateDlg : deleteAllWorkflow() Finish");
         }
 
         // Add workflow Data to device
@@ -455,7 +452,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             int result = -1;
             try
             {
-                this.logger.Debug("FrontPanelTemplateDlg : sendDataToDevice(): was called...");
+                logger.Debug("FrontPanelTemplateDlg : sendDataToDevice(): was called...");
                 ISoapContoller insSoapController = null;
 
                 // Returns 0 on cancel, which is distinct from -1 (failure) and -2 (device list
@@ -466,11 +463,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 if (m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.WORKFLOW)
                 {
                     // Send selected workflow data to device
-                    insSoapController = new HPSoapController(m_deviceSettingsValue, this.nPortNum);
+                    insSoapController = new HPSoapController(m_deviceSettingsValue, nPortNum);
                 }
                 else if (m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.SHEET_ACTION)
                 {
-                    insSoapController = new SESoapController(m_deviceSettingsValue, this.nSheetExtensionPort);
+                    insSoapController = new SESoapController(m_deviceSettingsValue, nSheetExtensionPort);
                 }
 
                 // Each send builds a new controller and logs in and out around a single call, so
@@ -481,7 +478,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                 if (!controllerLogout(insSoapController, isMessageEnabled)) return -1;
 
-                this.logger.Debug("FrontPanelTemplateDlg : sendAddDataToDevice() Finish");
+                logger.Debug("FrontPanelTemplateDlg : sendAddDataToDevice() Finish");
             }
             catch (SoapControllerException exc)
             {
@@ -514,7 +511,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         {
             try
             {
-                this.logger.Debug("FrontPanelTemplateDlg : sendUpdateDatatoDevice(): was called...");
+                logger.Debug("FrontPanelTemplateDlg : sendUpdateDatatoDevice(): was called...");
                 ISoapContoller insSoapController = null;
 
                 if (progressBar.Cancelled)
@@ -523,11 +520,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 if (m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.WORKFLOW)
                 {
                     // Send selected workflow data to device
-                    insSoapController = new HPSoapController(m_deviceSettingsValue, this.nPortNum);
+                    insSoapController = new HPSoapController(m_deviceSettingsValue, nPortNum);
                 }
                 else if (m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.SHEET_ACTION)
                 {
-                    insSoapController = new SESoapController(m_deviceSettingsValue, this.nSheetExtensionPort);
+                    insSoapController = new SESoapController(m_deviceSettingsValue, nSheetExtensionPort);
                 }
 
                 if (!controllerInit(insSoapController, true)) return false;
@@ -538,7 +535,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 insSoapController.UpdateWorkflowData(workflowSettingsValue, dataGridView_WorkflowSettings.SelectedRows[0].Cells[4].Value.ToString());
 
                 if (!controllerLogout(insSoapController, true)) return false;
-                this.logger.Debug("FrontPanelTemplateDlg : sendUpdateDatatoDevice() Finish");
+                logger.Debug("FrontPanelTemplateDlg : sendUpdateDatatoDevice() Finish");
             }
             catch (SoapControllerException soapExc)
             {
@@ -575,7 +572,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         {
             try
             {
-                this.logger.Debug("FrontPanelTemplateDlg : checkAuthentication() was called...");
+                logger.Debug("FrontPanelTemplateDlg : checkAuthentication() was called...");
                 ISoapContoller insSoapController = null;
 
                 if (m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.WORKFLOW)
@@ -687,7 +684,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         {
             try
             {
-                this.logger.Debug("FrontPanelTemplateDlg : getLoginUser(): was called...");
+                logger.Debug("FrontPanelTemplateDlg : getLoginUser(): was called...");
                 ISoapContoller insSoapController = null;
 
                 if (m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.WORKFLOW)
@@ -764,7 +761,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         // User select Row in list
         private void dataGridView_WorkflowSettings_SelectionChanged(object sender, System.EventArgs e)
         {
-            this.logger.Debug("FrontPanelTemplateDlg : dataGridView_WorkflowSettings_SelectionChanged() was called...");
+            logger.Debug("FrontPanelTemplateDlg : dataGridView_WorkflowSettings_SelectionChanged() was called...");
 
             // Selection events are ignored while deleting, during first load and while a new
             // workflow is being entered.
@@ -788,7 +785,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 if (bChangedItem)
                 {
                     Activate();
-                    if (MessageBox.Show(this, this.resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"),
+                    if (MessageBox.Show(this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"),
                         this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
                     {
                         bShowChangesWarning = true;
@@ -880,7 +877,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 }
                 else if (bPasswordLockError)
                 {
-                    MessageBox.Show(this, this.resmgr.GetString("IDS_PASSWORD_LOCK_ERROR"),
+                    MessageBox.Show(this, resmgr.GetString("IDS_PASSWORD_LOCK_ERROR"),
                         this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     bPasswordLockError = false;
 
@@ -893,7 +890,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 }
                 else if (bPasswordPolicyError)
                 {
-                    MessageBox.Show(this, this.resmgr.GetString("IDS_PASSWORD_POLICY_ERROR"),
+                    MessageBox.Show(this, resmgr.GetString("IDS_PASSWORD_POLICY_ERROR"),
                         this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     bPasswordPolicyError = false;
 
@@ -906,7 +903,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 }
                 else if (bPasswordExpiredError)
                 {
-                    MessageBox.Show(this, this.resmgr.GetString("IDS_PASSWORD_EXPIRED_ERROR"),
+                    MessageBox.Show(this, resmgr.GetString("IDS_PASSWORD_EXPIRED_ERROR"),
                         this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     bPasswordExpiredError = false;
                     this.Activate();
@@ -921,7 +918,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 else if (this.controlInitError)
                 {
                     //changed the authentication of the setting
-                    MessageBox.Show(this, this.resmgr.GetString("exc_authenticate_error"),
+                    MessageBox.Show(this, resmgr.GetString("exc_authenticate_error"),
                         this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.controlInitError = false;
                 }
@@ -938,7 +935,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             catch (Exception ex)
             {
                 logger.Error("FrontPanelTemplateDlg : dataGridView_WorkflowSettings_SelectionChanged(): ex = " + ex.Message);
-                MessageBox.Show(this, this.resmgr.GetString("IDS_INSTALL_REASON_UNKNOWN"),
+                MessageBox.Show(this, resmgr.GetString("IDS_INSTALL_REASON_UNKNOWN"),
                     this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 // An unexpected error here still waits up to 5 seconds for the worker before

@@ -10,13 +10,8 @@ using SELLELOR.Controller.SoapController;
 using SELLELOR.Controller.SoapController.Exceptions;
 using SELLELOR.Controller.SoapController.ValueObject;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
-using SELLELOR.Data.FileData.DataAccess;
-using SELLELOR.Data.FileData.ValueObject;
-using SELLELOR.Controller.UIDeviceController.Validation;
 using log4net.Config;
 using log4net;
-using SELLELOR.SupportFerlib.Models;
-using SELLELOR.Framework.Res.Strings;
 
 namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 {
@@ -48,9 +43,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                 ISoapContoller controller = null;
                 if (m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.HyPASType)
-                    controller = new HPSoapController(m_deviceSettingsValue, this.nPortNum);
+                    controller = new HPSoapController(m_deviceSettingsValue, nPortNum);
                 else if (m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.SESType)
-                    controller = new SESoapController(m_deviceSettingsValue, this.nSheetExtensionPort);
+                    controller = new SESoapController(m_deviceSettingsValue, nSheetExtensionPort);
 
                 // SOAPプロトコルのログインするため
                 if (controllerInit(controller, isEnableMessageBox) == false) return -1;
@@ -116,8 +111,12 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             if (m_bAuthenticationMode)
             {
                 // In authentication mode a failed login is fatal. The flags set below are read by
-                // the Load handler to pick its message.
-                if (soapController.InitProc() == false)
+                // the Load handler to pick its message. The controllers report a refused user or
+                // password by a SoapControllerException rather than by false.
+                bool bInit;
+                try { bInit = soapController.InitProc(); }
+                catch (SoapControllerException ex) when (ex.ResultCode != null && ex.ResultCode.StartsWith("INVALID_")) { bInit = false; }
+                if (bInit == false)
                 {
                     logger.Error("FrontPanelTemplateDlg : controllerInit() : InitProc() ERROR");
 

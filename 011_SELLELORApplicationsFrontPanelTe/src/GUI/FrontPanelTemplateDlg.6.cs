@@ -16,23 +16,13 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
     using System.Text.RegularExpressions;
     using System.Text;
     using SELLELOR.Controller.SoapController;
-    using SELLELOR.Common.MessageBoxDlg;
     using SELLELOR.Controller.SoapController.Exceptions;
     using SELLELOR.Controller.SoapController.ValueObject;
     using SELLELOR.Data.DeviceInfoData;
     using SELLELOR.Data.DeviceInfoData.ValueObject;
-    using SELLELOR.Data.DeviceInfoData.Exceptions;
-    using SELLELOR.Applications.FrontPanelTemplate.ValueObject;
-    using SELLELOR.Controller.SendFileController.ValueObject;
     using SELLELOR.Controller.SendFileController;
-    using SELLELOR.Controller.SendFileController.Exceptions;
-    using SELLELOR.Controller.FolderOperaterController.ValueObject;
-    using SELLELOR.Controller.FolderOperaterController;
-    using SELLELOR.Controller.FolderOperaterController.Exceptions;
-    using SELLELOR.Common.LogAgent;
-    using SELLELOR.Common.PasswordPolicyValueObject;
-    using SELLELOR.Controller.EncryptFileController;
-    using SELLELOR.Controller.EncryptFileController.Exceptions;
+    using SELLELOR.Data.FolderOperator;
+    using SELLELOR.Controller.EncryptFile;
     using Microsoft.Win32;
 
     /// <summary>

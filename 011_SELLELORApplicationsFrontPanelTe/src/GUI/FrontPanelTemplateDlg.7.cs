@@ -15,10 +15,9 @@ using SELLELOR.Controller.SoapController.Exceptions;
 using SELLELOR.Controller.SoapController.ValueObject;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
 using SELLELOR.Data.SupportModels;
-using SELLELOR.Components.Dialog;
 using SELLELOR.Applications.FrontPanelTemplate;
-using SELLELOR.Components.SendFileController;
-using SELLELOR.Encryption.EncryptFile;
+using SELLELOR.Controller.SendFileController;
+using SELLELOR.Controller.EncryptFile;
 namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 {
     public partial class FrontPanelTemplateDlg : Form

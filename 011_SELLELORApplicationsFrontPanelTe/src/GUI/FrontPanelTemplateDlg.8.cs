@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using SELLELOR.Utility;
-using SELLELOR.Models;
-using SELLELOR.Resources;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
 
 using SELLELOR.Controller.SoapController;

@@ -9,10 +9,8 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Text;
 using SELLELOR.Controller.SendFileController;
-using SELLELOR.Helper.EncryptFile;
+using SELLELOR.Controller.EncryptFile;
 using SELLELOR.Controller.SoapController.ValueObject;
-using SELLELOR.Controller.SoapController.Data;
-using SELLELOR.Controller.SoapController.WebReference;
 
 namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 {
@@ -123,7 +121,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         // The access checkbox is worked out by comparing column 3 with the
                         // localized "none" text, so a change to that resource string changes the
                         // result.
-                        if (this.resmgr.GetString("IDS_ACCESS_SETTINGS_NONE") == this.dataGridView_WorkflowSettings.SelectedRows[0].Cells[3].Value.ToString())
+                        if (resmgr.GetString("IDS_ACCESS_SETTINGS_NONE") == this.dataGridView_WorkflowSettings.SelectedRows[0].Cells[3].Value.ToString())
                         {
                             this.checkBoxAccessSettings.Checked = false;
                         }
@@ -143,7 +141,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         // looks filled even when the device returns nothing.
                         if (this.textBox_Password.Text == "" && this.m_deviceSettingsValue.SupportType == SELLELOR.Data.DeviceInfoData.ValueObject.DeviceSettingsValue.SUPPORT_TYPE.SHARP)
                         {
-                            this.textBox_Password.Text = this.DUMMY_PASSWORD;
+                            this.textBox_Password.Text = DUMMY_PASSWORD;
                         }
                         this.textBox_IPaddress.Text = workflowSettingsValue.IPAddress;
                         // For Sharp the address can come back wrapped in square brackets; they are
@@ -160,7 +158,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         // Sharp shows DUMMY_PASSWORD.
                         if (this.textBox_LoginPassword.Text == "" && this.m_deviceSettingsValue.SupportType == SELLELOR.Data.DeviceInfoData.ValueObject.DeviceSettingsValue.SUPPORT_TYPE.SHARP)
                         {
-                            this.textBox_LoginPassword.Text = this.DUMMY_PASSWORD;
+                            this.textBox_LoginPassword.Text = DUMMY_PASSWORD;
                         }
 
                         //Common
@@ -171,13 +169,13 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         switch (workflowSettingsValue.ImageModeData)
                         {
                             case WorkflowSettingsValue.ImageMode.Color:
-                                this.comboBox_Color_mode.SelectedIndex = 0;
-                                break;
-                            case WorkflowSettingsValue.ImageMode.Grayscale:
                                 this.comboBox_Color_mode.SelectedIndex = 1;
                                 break;
-                            case WorkflowSettingsValue.ImageMode.Monochrome:
+                            case WorkflowSettingsValue.ImageMode.Grayscale:
                                 this.comboBox_Color_mode.SelectedIndex = 2;
+                                break;
+                            case WorkflowSettingsValue.ImageMode.Monochrome:
+                                this.comboBox_Color_mode.SelectedIndex = 0;
                                 break;
                             case WorkflowSettingsValue.ImageMode.AutoColor:
                             case WorkflowSettingsValue.ImageMode.AutoGrayscale:
@@ -194,28 +192,29 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                         //Include resolution
                         this.comboBox_Resolution.Enabled = true;
-                        // Index 0..5 stands for 100, 200, 300, 400, 600 and 1200 dpi. An unknown
-                        // value falls back to index 3 (400 dpi) and disables the box. The
+                        // Index 0..5 stands for 200x400, 300, 400, 600, 200 and 200x100 dpi, as
+                        // generateSettingValue writes them (Dpi1200 is 200x400). An unknown
+                        // value falls back to index 3 (600 dpi) and disables the box. The
                         // EnabledChanged handler forces 3 as well.
                         switch (workflowSettingsValue.CommonSettingsData.resolution)
                         {
                             case WorkflowSettingsValue.Resolution.Dpi100:
-                                this.comboBox_Resolution.SelectedIndex = 0;
+                                this.comboBox_Resolution.SelectedIndex = 5;
                                 break;
                             case WorkflowSettingsValue.Resolution.Dpi200:
-                                this.comboBox_Resolution.SelectedIndex = 1;
-                                break;
-                            case WorkflowSettingsValue.Resolution.Dpi300:
-                                this.comboBox_Resolution.SelectedIndex = 2;
-                                break;
-                            case WorkflowSettingsValue.Resolution.Dpi400:
-                                this.comboBox_Resolution.SelectedIndex = 3;
-                                break;
-                            case WorkflowSettingsValue.Resolution.Dpi600:
                                 this.comboBox_Resolution.SelectedIndex = 4;
                                 break;
+                            case WorkflowSettingsValue.Resolution.Dpi300:
+                                this.comboBox_Resolution.SelectedIndex = 1;
+                                break;
+                            case WorkflowSettingsValue.Resolution.Dpi400:
+                                this.comboBox_Resolution.SelectedIndex = 2;
+                                break;
+                            case WorkflowSettingsValue.Resolution.Dpi600:
+                                this.comboBox_Resolution.SelectedIndex = 3;
+                                break;
                             case WorkflowSettingsValue.Resolution.Dpi1200:
-                                this.comboBox_Resolution.SelectedIndex = 5;
+                                this.comboBox_Resolution.SelectedIndex = 0;
                                 break;
                             default:
                                 comboBox_Resolution.SelectedIndex = 3;
@@ -271,29 +270,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                 break;
                             default:
                                 this.comboBox_FileType_BW.SelectedIndex = 0;
-                                break;
-                        }
-
-                        //Original image quality
-                        this.comboBox_OriQuality_BW.Enabled = true;
-                        // An unknown original quality falls back to High (0) but stays enabled,
-                        // unlike the color quality box below.
-                        switch (workflowSettingsValue.BlackAndWhiteData.originalImage)
-                        {
-                            case WorkflowSettingsValue.OriginalImage.High:
-                                this.comboBox_OriQuality_BW.SelectedIndex = 0;
-                                break;
-                            case WorkflowSettingsValue.OriginalImage.Standard:
-                                this.comboBox_OriQuality_BW.SelectedIndex = 1;
-                                break;
-                            case WorkflowSettingsValue.OriginalImage.Low:
-                                this.comboBox_OriQuality_BW.SelectedIndex = 2;
-                                break;
-                            case WorkflowSettingsValue.OriginalImage.NoCompression:
-                                this.comboBox_OriQuality_BW.SelectedIndex = 3;
-                                break;
-                            default:
-                                this.comboBox_OriQuality_BW.SelectedIndex = 0;
                                 break;
                         }
 
@@ -360,9 +336,34 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                 this.comboBox_OriQuality_color.Enabled = false;
                                 break;
                         }
-                        // The JPEG quality list also depends on file type. Non-PDFa2b has five
-                        // levels (0..4). PDFa2b has only High, Low and LowLowLow at 0..2, so
-                        // Standard and LowLow fall back to 2. Both defaults pick index 2.
+
+                        //Original image quality
+                        this.comboBox_OriQuality_BW.Enabled = true;
+                        // Set after the color original image, whose handler copies its index into
+                        // this box. An unknown original quality falls back to High (0) but stays
+                        // enabled, unlike the color quality box above.
+                        switch (workflowSettingsValue.BlackAndWhiteData.originalImage)
+                        {
+                            case WorkflowSettingsValue.OriginalImage.High:
+                                this.comboBox_OriQuality_BW.SelectedIndex = 0;
+                                break;
+                            case WorkflowSettingsValue.OriginalImage.Standard:
+                                this.comboBox_OriQuality_BW.SelectedIndex = 1;
+                                break;
+                            case WorkflowSettingsValue.OriginalImage.Low:
+                                this.comboBox_OriQuality_BW.SelectedIndex = 2;
+                                break;
+                            case WorkflowSettingsValue.OriginalImage.NoCompression:
+                                this.comboBox_OriQuality_BW.SelectedIndex = 3;
+                                break;
+                            default:
+                                this.comboBox_OriQuality_BW.SelectedIndex = 0;
+                                break;
+                        }
+                        // The quality list also depends on file type. Non-PDFa2b has five JPEG
+                        // levels (0..4). PDFa2b has the three compression qualities NORMAL, HIGH
+                        // and HIGH1 at 0..2, which generateSettingValue writes to highCompressPDF.
+                        // Both defaults pick index 2.
                         if (workflowSettingsValue.ColorGrayscaleData.fileType != WorkflowSettingsValue.FileType.PDFa2b)
                         {
                             switch (workflowSettingsValue.ColorGrayscaleData.jpegImage)
@@ -389,15 +390,15 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         }
                         else
                         {
-                            switch (workflowSettingsValue.ColorGrayscaleData.jpegImage)
+                            switch (workflowSettingsValue.ColorGrayscaleData.highCompressPDF)
                             {
-                                case WorkflowSettingsValue.JpegImage.High:
+                                case WorkflowSettingsValue.HighCompressionPDFQuality.NORMAL:
                                     this.comboBox_quality_Color.SelectedIndex = 0;
                                     break;
-                                case WorkflowSettingsValue.JpegImage.Low:
+                                case WorkflowSettingsValue.HighCompressionPDFQuality.HIGH:
                                     this.comboBox_quality_Color.SelectedIndex = 1;
                                     break;
-                                case WorkflowSettingsValue.JpegImage.LowLowLow:
+                                case WorkflowSettingsValue.HighCompressionPDFQuality.HIGH1:
                                     this.comboBox_quality_Color.SelectedIndex = 2;
                                     break;
                                 default:
@@ -926,8 +927,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         private void comboBox_Resolution_EnabledChanged(object sender, System.EventArgs e)
         {
             // Keeps the rule that a disabled resolution box always shows index 3, the same
-            // fallback the loader uses for unknown resolutions.
-            if (!comboBox_Resolution.Enabled)
+            // fallback the loader uses for unknown resolutions. Under Mono a modal dialog
+            // disables this whole form as well, which does not disable the box.
+            if (!comboBox_Resolution.Enabled && this.Enabled)
             {
                 comboBox_Resolution.SelectedIndex = 3;
             }

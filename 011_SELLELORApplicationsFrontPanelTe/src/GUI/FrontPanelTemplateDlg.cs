@@ -61,6 +61,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         private ItemDlg m_workflowItemDlg;
         private ItemName m_strItems;
         private static FrontPanelTemplateDlg instance;
+        /// <summary>
+        /// Resource information, also read by ControlDlg
+        /// </summary>
+        public static System.Resources.ResourceManager resmgr = new System.Resources.ResourceManager("SELLELOR.Applications.FrontPanelTemplate.Resources.StringResources", System.Reflection.Assembly.GetExecutingAssembly());
+        internal static ILog logger = LogManager.GetLogger("SELLELOR.log");
 
         private System.Windows.Forms.Button button_Close;
         private System.Windows.Forms.Button button_AddWorkflow;
@@ -463,9 +468,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             DeviceSettingsValue deviceSettingsValue,   
             SELLELOR.Applications.MainDialog.DataSet1 deviceDataSet)
         {
-           // Only the first call creates the dialog. Later calls return without effect, even when
-           // they pass different device settings.
-           if (instance != null)
+           // A call creates the dialog unless one exists that has not been disposed yet; while it
+           // exists, later calls return without effect, even when they pass other device settings.
+           if (instance != null && !instance.IsDisposed)
                    return;
 
             instance = new FrontPanelTemplateDlg(deviceSettingsValue, deviceDataSet);
@@ -514,6 +519,14 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 labelSelectionList.Location = new System.Drawing.Point(192, 16);
                 dataGridView_ItemList.Location = new System.Drawing.Point(195, 34);
             }
+        }
+
+        /// <summary>
+        /// Holder for the culture read on a worker thread
+        /// </summary>
+        public class State
+        {
+            public CultureInfo Result { get; set; }
         }
 
         private static int CountChar(string s, char c)
@@ -787,9 +800,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 dataGridView_ItemList.Rows[nSelectedRowIndex - 1].Selected = true;
                 dataGridView_ItemList.FirstDisplayedScrollingRowIndex = nSelectedRowIndex - 1;
                 dataGridView_ItemList_Click(sender, e);
-                // Records that the order changed, separately from bChangedItem, which is set on
-                // deletion.
-                bReorderedItems = true;
+                // The new order is kept for the selected control (column 2), as add, edit and
+                // delete keep theirs, so it is sent on Apply whichever control is selected then.
+                m_Items[dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString()] = getNewItemsFromDataSet();
             }
             catch (Exception ex)
             {

@@ -5,7 +5,10 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using log4net;
+using SELLELOR.Applications.FrontPanelTemplate.GUI;
 using SELLELOR.Applications.MainDialog.Application;
+using SELLELOR.Controller.SoapController;
+using SELLELOR.Controller.SoapController.Exceptions;
 using SELLELOR.Data.DeviceInfoData;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
 
@@ -100,6 +103,14 @@ namespace SELLELOR.Applications.MainDialog.GUI
             DeviceSettingsValue.CommunicationSettings communication = new DeviceSettingsValue.CommunicationSettings();
             communication.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Off;
             newDevice.CommunicationData = communication;
+            // The model the device reports finds its limits in conf\Devices.xml (SupportModels).
+            try { newDevice.ModelName = new SESoapController(newDevice, 9090).GetServiceInformation().sModelName; }
+            catch (SoapControllerException)
+            {
+                try { newDevice.ModelName = new HPSoapController(newDevice, 8080).GetServiceInformation().sModelName; }
+                catch (SoapControllerException) { }
+            }
+            newDevice.BaseModelName = newDevice.ModelName ?? "";
 
             if (!deviceInfoData.AddDeviceInfo(newDevice))
             {
@@ -136,6 +147,18 @@ namespace SELLELOR.Applications.MainDialog.GUI
                 dlg.ShowDialog(this);
             }
             this.LoadDeviceList();
+        }
+
+        private void button_FrontPanelTemplate_Click(object sender, EventArgs e)
+        {
+            DeviceSettingsValue device = this.SelectedDevice();
+            if (device == null)
+                return;
+            FrontPanelTemplateDlg.InitializeForm(device, this.dataSet1);
+            using (FrontPanelTemplateDlg dlg = FrontPanelTemplateDlg.Instance)
+            {
+                dlg.ShowDialog(this);
+            }
         }
 
         private void button_OptionSettings_Click(object sender, EventArgs e)
@@ -243,9 +266,9 @@ namespace SELLELOR.Applications.MainDialog.GUI
             // button_FrontPanelTemplate
             // 
             resources.ApplyResources(this.button_FrontPanelTemplate, "button_FrontPanelTemplate");
-            this.button_FrontPanelTemplate.Enabled = false;
             this.button_FrontPanelTemplate.Name = "button_FrontPanelTemplate";
             this.button_FrontPanelTemplate.UseVisualStyleBackColor = true;
+            this.button_FrontPanelTemplate.Click += new System.EventHandler(this.button_FrontPanelTemplate_Click);
             // 
             // button_DistributionSettings
             // 
