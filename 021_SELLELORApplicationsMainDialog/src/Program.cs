@@ -10,6 +10,9 @@ namespace SELLELOR.Applications.MainDialog
         [STAThread]
         static void Main()
         {
+            // Under Mono a SOAP call (WCF) made on the window thread completes through that thread's
+            // synchronization context and so waits for itself; the window thread keeps none.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             // Inside this namespace "Application" names SELLELOR.Applications.MainDialog.Application.
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
