@@ -159,6 +159,7 @@ namespace SELLELOR.Applications.MainDialog.GUI
             {
                 dlg.ShowDialog(this);
             }
+            this.LoadDeviceList();
         }
 
         private void button_OptionSettings_Click(object sender, EventArgs e)
