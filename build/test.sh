@@ -12,6 +12,7 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 results=tests/SELLELOR.Tests/bin/results.xml
+rm -f "$results"
 timeout 1800 mono "$runner" tests/SELLELOR.Tests/bin/Debug/net48/SELLELOR.Tests.dll -noshadow -xml "$results"
 status=$?
 python3 - "$results" <<'PY'

@@ -38,9 +38,15 @@ namespace SELLELOR.Tests
 
         public void Dispose()
         {
-            timer.Dispose();
             if (dlg != null)
+            {
+                // A worker may still be reporting to the form: Run_Delete resets it after its message.
+                System.Threading.Thread worker = (System.Threading.Thread)typeof(FrontPanelTemplateDlg)
+                    .GetField("thread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+                Until(() => worker == null || !worker.IsAlive);
                 dlg.Dispose();
+            }
+            timer.Dispose();
         }
 
         /// <summary>Opens the dialog as MainList does; Show runs its Load, which lists the workflows.</summary>

@@ -53,7 +53,9 @@ namespace SELLELOR.Tests
             finally
             {
                 Install.StopService(service);
-                mainList.Close();
+                // The pop-ups first: Mono leaves a form owned by a closed window to its finalizer.
+                foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Reverse().ToArray())
+                    form.Dispose();
             }
         }
 
