@@ -36,7 +36,7 @@ namespace SELLELOR.Tests
         /// Answers the next modal dialog (an InputDlg, a message box, a settings dialog) as the
         /// user would, while the code that opened it waits in ShowDialog.
         /// </summary>
-        static void OnNextDialog(Action<Form> answer)
+        internal static void OnNextDialog(Action<Form> answer)
         {
             List<Form> before = new List<Form>();
             foreach (Form form in System.Windows.Forms.Application.OpenForms)

@@ -30,26 +30,6 @@ namespace SELLELOR.Tests
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
-        /// <summary>
-        /// Answers the next modal window (a sub-dialog or a message box) once it is shown.
-        /// </summary>
-        static void WhenShown(Action<Form> answer)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in System.Windows.Forms.Application.OpenForms)
-                    if (form.Modal)
-                    {
-                        timer.Stop();
-                        answer(form);
-                        return;
-                    }
-            };
-            timer.Start();
-        }
-
         static List<MonitoringFolderValue> Stored()
         {
             return new MonitoringFolderSettings().GetMonitoringFolderList() ?? new List<MonitoringFolderValue>();
@@ -67,7 +47,7 @@ namespace SELLELOR.Tests
                 ((NumericUpDown)Get(dlg, "numericUpDown_Interval")).Value = 3;
                 ((CheckBox)Get(dlg, "checkBox_Popup")).Checked = true;
                 ((RadioButton)Get(dlg, "radioButton_ListedTypes")).Checked = true;
-                WhenShown(fileTypeDlg =>
+                MainDialogTests.OnNextDialog(fileTypeDlg =>
                 {
                     ((TextBox)Get(fileTypeDlg, "textBoxValue")).Text = ".pdf";
                     ((Button)Get(fileTypeDlg, "buttonOK")).PerformClick();
@@ -75,7 +55,7 @@ namespace SELLELOR.Tests
                 Click(dlg, "button_AddFileType_Click");
                 ((TextBox)Get(dlg, "textBox_ShareName")).Text = "scans";
                 // No WMI here: the share failure is shown and the folder is saved all the same.
-                WhenShown(messageBox => messageBox.Close());
+                MainDialogTests.OnNextDialog(messageBox => messageBox.Close());
                 Click(dlg, "button_Apply_Click");
 
                 MonitoringFolderValue saved = Assert.Single(Stored());
@@ -89,14 +69,14 @@ namespace SELLELOR.Tests
 
                 ((ListView)Get(dlg, "listView_Folders")).Items[0].Selected = true;
                 ((NumericUpDown)Get(dlg, "numericUpDown_Interval")).Value = 0;
-                WhenShown(messageBox => messageBox.Close());
+                MainDialogTests.OnNextDialog(messageBox => messageBox.Close());
                 Click(dlg, "button_Apply_Click");
                 saved = Assert.Single(Stored());
                 Assert.Equal(0, saved.IntervalValue);
                 Assert.Equal(new[] { "pdf" }, saved.FilterInfo.sFilterList);
 
                 ((ListView)Get(dlg, "listView_Folders")).Items[0].Selected = true;
-                WhenShown(messageBox => messageBox.Close());
+                MainDialogTests.OnNextDialog(messageBox => messageBox.Close());
                 Click(dlg, "button_Delete_Click");
                 Assert.Empty(Stored());
             }
