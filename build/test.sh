@@ -10,10 +10,14 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:97
   trap 'kill $xvfb' EXIT
 fi
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+# The runner runs beside the tests, in its own application domain with the tests' config: a
+# program's domain, whose base directory the stores build on, and no domain unload at the end.
+bin=tests/SELLELOR.Tests/bin/Debug/net48
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.* "$bin/"
+cp "$bin/SELLELOR.Tests.dll.config" "$bin/xunit.console.exe.config"
 results=tests/SELLELOR.Tests/bin/results.xml
 rm -f "$results"
-timeout 1800 mono "$runner" tests/SELLELOR.Tests/bin/Debug/net48/SELLELOR.Tests.dll -noshadow -xml "$results"
+timeout 1800 mono "$bin/xunit.console.exe" "$bin/SELLELOR.Tests.dll" -noappdomain -xml "$results"
 status=$?
 python3 - "$results" <<'PY'
 import sys, xml.etree.ElementTree as ET

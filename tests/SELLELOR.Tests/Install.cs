@@ -17,17 +17,6 @@ namespace SELLELOR.Tests
     /// </summary>
     static class Install
     {
-        /// <summary>
-        /// xunit gives the test domain a base directory without the trailing separator that a
-        /// program's own domain has, and the stores append "Data\" to it: it gets one here.
-        /// </summary>
-        static Install()
-        {
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy",
-                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain, null);
-            setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
-        }
-
         public static string Dir { get { return AppDomain.CurrentDomain.BaseDirectory; } }
 
         public static void ClearStores()
