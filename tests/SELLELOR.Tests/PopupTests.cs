@@ -39,11 +39,15 @@ namespace SELLELOR.Tests
             try
             {
                 Install.Drop(quietFolder, "quiet.txt", "no pop-up");
+                Assert.True(Install.WaitFor(() => File.Exists(Path.Combine(destination, "quiet.txt")), 30000));
+                // The app still listens well after it started, past any default lease of the
+                // published object.
+                Install.WaitFor(() => { System.Windows.Forms.Application.DoEvents(); return false; }, 45000);
                 Install.Drop(popupFolder, "shown.txt", "pop-up");
                 Assert.True(Install.WaitFor(() =>
                 {
                     System.Windows.Forms.Application.DoEvents();
-                    return File.Exists(Path.Combine(destination, "quiet.txt")) && PopupText().Contains("shown.txt");
+                    return PopupText().Contains("shown.txt");
                 }, 30000));
                 string text = PopupText();
                 Assert.Contains(popupFolder, text);

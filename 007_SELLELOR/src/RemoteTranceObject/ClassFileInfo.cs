@@ -47,6 +47,14 @@ namespace SELLELOR.Services.Monitoring.RemoteTranceObject
         public delegate void CallEventHandler(ClassFileInfoEventArg e);
         public event CallEventHandler OnTrance = null;
 
+        /// <summary>
+        /// The published object lives as long as the process that publishes it.
+        /// </summary>
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
+
         public void DataTrance(string sourceFilePath, string destFilePath, List<string> fileList)
         {
             // With no subscriber the call does nothing and nothing is reported back. Handlers run

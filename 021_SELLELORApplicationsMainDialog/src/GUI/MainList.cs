@@ -6,7 +6,6 @@ using System.Resources;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
-using System.Runtime.Remoting.Lifetime;
 using System.Windows.Forms;
 using log4net;
 using SELLELOR.Applications.FrontPanelTemplate.GUI;
@@ -192,8 +191,6 @@ namespace SELLELOR.Applications.MainDialog.GUI
         {
             // Security is asked for where the channel can give it, as in the service.
             ChannelServices.RegisterChannel(new IpcServerChannel("processfmu"), Environment.OSVersion.Platform == PlatformID.Win32NT);
-            // Published for the life of the app, not for the default five idle minutes.
-            LifetimeServices.LeaseTime = TimeSpan.Zero;
             ClassFileInfo fileInfo = new ClassFileInfo();
             fileInfo.OnTrance += delegate(ClassFileInfo.ClassFileInfoEventArg e) { this.BeginInvoke(new Action(() => this.ShowDelivery(e))); };
             RemotingServices.Marshal(fileInfo, "SellelorObject.rem");
