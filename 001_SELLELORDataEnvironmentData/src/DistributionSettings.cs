@@ -708,10 +708,8 @@ namespace SELLELOR.Data.EnvironmentData
                 sb.Length = 127;
                 int length = 1024;
 
-                // The return code is not checked. Success is judged only by whether the buffer's
-                // Length is nonzero.
-                WNetGetConnection(sMachineName, sb, ref length);
-                if (sb.Length != 0)
+                // Success is judged by the return code (0, NO_ERROR) and a nonzero buffer Length.
+                if (WNetGetConnection(sMachineName, sb, ref length) == 0 && sb.Length != 0)
                 {
                     // Removes only the drive letter and colon. The rest, including the leading
                     // backslash, is appended after the share name.

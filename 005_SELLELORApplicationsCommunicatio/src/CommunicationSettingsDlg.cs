@@ -424,7 +424,6 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI
 			// 
 			// btn_Okay
 			// 
-			this.btn_Okay.DialogResult = System.Windows.Forms.DialogResult.OK;
 			resources.ApplyResources(this.btn_Okay, "btn_Okay");
 			this.btn_Okay.Name = "btn_Okay";
 			this.btn_Okay.UseVisualStyleBackColor = true;

@@ -155,7 +155,8 @@ namespace SELLELOR.Applications.MonitoringFolder.GUI
 
             MonitoringFolderValue folder = new MonitoringFolderValue();
             folder.FolderID = (int)this.numericUpDown_FolderID.Value;
-            folder.FolderPath = this.textBox_FolderPath.Text;
+            // The full path is stored, as the service finds its files under it.
+            folder.FolderPath = Path.GetFullPath(this.textBox_FolderPath.Text);
             folder.IntervalValue = (int)this.numericUpDown_Interval.Value;
             folder.DisplayPopup = this.checkBox_Popup.Checked;
             MonitoringFolderValue.FilterParam filterInfo = new MonitoringFolderValue.FilterParam();
@@ -516,7 +517,7 @@ namespace SELLELOR.Applications.MonitoringFolder.GUI
             this.MinimizeBox = false;
             this.Name = "MonitoringFolderDlg";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_FolderID)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Interval)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();

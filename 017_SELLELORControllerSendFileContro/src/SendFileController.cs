@@ -1,4 +1,4 @@
-﻿using System;
+using System;
 using System.IO;
 using System.Xml;
 using System.Collections.Generic;
@@ -2234,53 +2234,56 @@ namespace SELLELOR.Controller.SendFileController
 				if (!Directory.Exists(resycleBndValue.FolderPath))
 					return false;
 
-				// send files
-				if (resycleBndValue.KeepDeletedFile == true)
+				// send files; files that are not kept are only named, for the history
+				foreach (string filePath in fileList)
 				{
-					foreach (string filePath in fileList)
+					string fileName = System.IO.Path.GetFileName(filePath);
+
+					if (sSourceDirName == null)
+						sSourceDirName = Path.GetDirectoryName(filePath);
+
+					// skip meta data
+					if (filePath.EndsWith(sExtStart) == true || filePath.EndsWith(sExtEnd) == true)
 					{
-						string fileName = System.IO.Path.GetFileName(filePath);
-
-						if (sSourceDirName == null)
-							sSourceDirName = Path.GetDirectoryName(filePath);
-
-						// skip meta data
-						if (filePath.EndsWith(sExtStart) == true || filePath.EndsWith(sExtEnd) == true)
+						bExistMeta = true;
+						continue;
+					}
+					else 
+					{
+						FileInfo fileInfoScanFile = new FileInfo(filePath);
+						char[] dirChar = fileInfoScanFile.Name.ToCharArray();
+						if (fileInfoScanFile.Name.StartsWith("@SET@")
+							&& dirChar[29] == '#' && dirChar[44] == '#' &&
+							fileInfoScanFile.Name.EndsWith(sXmlExtension))
 						{
-							bExistMeta = true;
+							bMetaSet = true;
 							continue;
 						}
-						else 
-						{
-							FileInfo fileInfoScanFile = new FileInfo(filePath);
-							char[] dirChar = fileInfoScanFile.Name.ToCharArray();
-							if (fileInfoScanFile.Name.StartsWith("@SET@")
-								&& dirChar[29] == '#' && dirChar[44] == '#' &&
-								fileInfoScanFile.Name.EndsWith(sXmlExtension))
-							{
-								bMetaSet = true;
-								continue;
-							}
-						}
-
-						if (sSourceFileName == null && sLastFileName == null)
-							sSourceFileName = sLastFileName = fileName;
-						else
-						{
-							if (sSourceFileName.CompareTo(fileName) > 0)
-								sSourceFileName = fileName;
-							if (sLastFileName.CompareTo(fileName) < 0)
-								sLastFileName = fileName;
-						}
-
-						sInfoFileName = resycleBndValue.FolderPath + "\\" + fileName;
-
-						File.Copy(filePath, sInfoFileName, true);
-
-						if (m_renameFileList.Contains(filePath))
-							m_renameFileList.Remove(filePath);
 					}
 
+					if (sSourceFileName == null && sLastFileName == null)
+						sSourceFileName = sLastFileName = fileName;
+					else
+					{
+						if (sSourceFileName.CompareTo(fileName) > 0)
+							sSourceFileName = fileName;
+						if (sLastFileName.CompareTo(fileName) < 0)
+							sLastFileName = fileName;
+					}
+
+					if (resycleBndValue.KeepDeletedFile == false)
+						continue;
+
+					sInfoFileName = resycleBndValue.FolderPath + "\\" + fileName;
+
+					File.Copy(filePath, sInfoFileName, true);
+
+					if (m_renameFileList.Contains(filePath))
+						m_renameFileList.Remove(filePath);
+				}
+
+				if (resycleBndValue.KeepDeletedFile == true)
+				{
 					// meta data check
 					if (metaForInfoFile == null)
 						metaForInfoFile = new MetaDataValue();
@@ -2303,15 +2306,6 @@ namespace SELLELOR.Controller.SendFileController
 					sInfoFilePath = resycleBndValue.FolderPath + "\\" + sInfoName + ".csv";
 					File.Copy(InfoFilePath, sInfoFilePath, true);
 					File.Delete(InfoFilePath);
-				}
-				else
-				{
-					if (fileList != null && fileList.Count >= 1)
-					{
-						string fileName = fileList.ElementAt(0);
-						if (sSourceDirName == null)
-							sSourceDirName = Path.GetDirectoryName(fileName);
-					}
 				}
 
 				if (metaForInfoFile == null)

@@ -120,6 +120,8 @@ namespace SELLELOR.Tests
                     rule.InputConditionList.Select(c => CommonMethods.StoredName(c.conditionType) + " " + c.sValue));
                 Assert.Equal(new DateTime(2024, 5, 6, 11, 0, 0), rule.InputConditionList.Last().endDateTime);
                 Assert.Equal(new[] { a, b }, rule.OutputConditionList.Select(o => o.sDestination));
+                // No drive of this machine is mapped to a network share.
+                Assert.All(rule.OutputConditionList, o => Assert.False(o.bIsMapFolder));
 
                 ScanGroupTests.DropHyPAS(watched, "scan", "SCAN_COMPLETE", "page one");
                 Assert.Equal(SendFileController.SendResult.Success, new SendFileController().SendScanFile(Path.Combine(watched, ScanGroupTests.HyPAS + "scan_001.pdf")));

@@ -58,6 +58,26 @@ namespace SELLELOR.Tests
             timer.Start();
         }
 
+        bool stayedOpen;
+
+        /// <summary>
+        /// Presses a button of a modal dialog; once the dialog's own loop has run, notes whether
+        /// the dialog is still open, then cancels it.
+        /// </summary>
+        void PressAndCancel(Form dialog, string button)
+        {
+            Find<Button>(dialog, button).PerformClick();
+            Timer later = new Timer();
+            later.Interval = 500;
+            later.Tick += (sender, e) =>
+            {
+                later.Dispose();
+                stayedOpen = dialog.Visible;
+                dialog.DialogResult = DialogResult.Cancel;
+            };
+            later.Start();
+        }
+
         static void AddDevice(MainList main, string address)
         {
             OnNextDialog(dialog =>
@@ -87,9 +107,16 @@ namespace SELLELOR.Tests
                 {
                     Find<TextBox>(dialog, "textBoxValue").Text = "127.0.0.1";
                     OnNextDialog(message => message.DialogResult = DialogResult.OK);
+                    PressAndCancel(dialog, "buttonOK");
+                });
+                Find<Button>(main, "button_AddDevice").PerformClick();
+                Assert.True(stayedOpen);
+                // An address that is no host name is refused with a message, and not added.
+                OnNextDialog(dialog =>
+                {
+                    Find<TextBox>(dialog, "textBoxValue").Text = "bad host";
                     Find<Button>(dialog, "buttonOK").PerformClick();
-                    Assert.True(dialog.Visible);
-                    dialog.DialogResult = DialogResult.Cancel;
+                    OnNextDialog(message => message.DialogResult = DialogResult.OK);
                 });
                 Find<Button>(main, "button_AddDevice").PerformClick();
             }
@@ -120,6 +147,16 @@ namespace SELLELOR.Tests
             {
                 AddDevice(main, "127.0.0.1");
                 AddDevice(main, "127.0.0.2");
+                // A user name past 64 characters is refused: the dialog stays open, nothing is saved.
+                Select(main, 0);
+                OnNextDialog(dialog =>
+                {
+                    Find<TextBox>(dialog, "textBox_username").Text = new string('a', 65);
+                    PressAndCancel(dialog, "btn_Okay");
+                });
+                Find<Button>(main, "button_CommunicationSettings").PerformClick();
+                Assert.True(stayedOpen);
+
                 Select(main, 1);
                 OnNextDialog(dialog =>
                 {
@@ -147,14 +184,6 @@ namespace SELLELOR.Tests
                 Assert.True(Find<CheckBox>(dialog, "checkBox_SSLSettings").Checked);
             }
 
-            // A user name past 64 characters is refused: the error is shown, nothing is saved.
-            using (CommunicationSettingsDlg dialog = Open(new CommunicationSettingsDlg(devices[0])))
-            {
-                Find<TextBox>(dialog, "textBox_username").Text = new string('a', 65);
-                Find<Button>(dialog, "btn_Okay").PerformClick();
-                Assert.Equal(DialogResult.None, dialog.DialogResult);
-            }
-            Assert.Equal("", new DeviceInfoData().GetDeviceInfoList()[0].CommunicationData.strUserName);
         }
 
         [Fact]

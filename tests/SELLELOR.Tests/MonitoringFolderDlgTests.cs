@@ -43,7 +43,8 @@ namespace SELLELOR.Tests
             using (MonitoringFolderDlg dlg = new MonitoringFolderDlg())
             {
                 dlg.Show();
-                ((TextBox)Get(dlg, "textBox_FolderPath")).Text = watched;
+                // Typed the Windows way; the service finds its files under the full path.
+                ((TextBox)Get(dlg, "textBox_FolderPath")).Text = watched.Replace('/', '\\');
                 ((NumericUpDown)Get(dlg, "numericUpDown_Interval")).Value = 3;
                 ((CheckBox)Get(dlg, "checkBox_Popup")).Checked = true;
                 ((RadioButton)Get(dlg, "radioButton_ListedTypes")).Checked = true;

@@ -132,7 +132,7 @@ namespace SELLELOR.Tests
             File.WriteAllText(Path.Combine(watched, "a.txt"), "filtered");
             Assert.Equal(SendFileController.SendResult.MovetoRecyclebin, new SendFileController().SendScanFile(Path.Combine(watched, "a.txt")));
             Assert.Equal(new[] { "old.bin" }, Directory.GetFiles(holding).Select(Path.GetFileName));
-            Assert.Contains(new DistributionHistoryData().GetDistributionHistoryList(), e => e.Result == DistributionHistoryDataValue.SendingResult.RecycleBin);
+            Assert.Contains(new DistributionHistoryData().GetDistributionHistoryList(), e => e.Result == DistributionHistoryDataValue.SendingResult.RecycleBin && e.FileName == "a.txt");
 
             Assert.True(new RecycleBinSettings().SetRecycleBinSettings(new RecycleBinValue { FolderPath = holding, KeepDeletedFile = true, Capacity = true, CapacitySize = 1 }));
             File.WriteAllText(Path.Combine(watched, "b.txt"), "filtered");

@@ -114,8 +114,14 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // the Load handler to pick its message. The controllers report a refused user or
                 // password by a SoapControllerException rather than by false.
                 bool bInit;
-                try { bInit = soapController.InitProc(); }
-                catch (SoapControllerException ex) when (ex.ResultCode != null && ex.ResultCode.StartsWith("INVALID_")) { bInit = false; }
+                try
+                {
+                    bInit = soapController.InitProc();
+                }
+                catch (SoapControllerException ex) when (ex.ResultCode != null && ex.ResultCode.StartsWith("INVALID_"))
+                {
+                    bInit = false;
+                }
                 if (bInit == false)
                 {
                     logger.Error("FrontPanelTemplateDlg : controllerInit() : InitProc() ERROR");

@@ -29,11 +29,6 @@ namespace SELLELOR.Applications.MainDialog.Application
         private System.Windows.Forms.Button buttonOK;
         private System.Windows.Forms.Button buttonCancel;
 
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         public InputDlg(List<string> inputValues)
         {
             InitializeComponent();
@@ -112,15 +107,6 @@ namespace SELLELOR.Applications.MainDialog.Application
             valueChanged = value != inputValue;
             inputValue = value;
             this.DialogResult = DialogResult.OK;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code

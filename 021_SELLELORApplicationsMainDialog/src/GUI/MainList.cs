@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Net;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.Remoting;
@@ -10,6 +11,7 @@ using System.Windows.Forms;
 using log4net;
 using SELLELOR.Applications.FrontPanelTemplate.GUI;
 using SELLELOR.Applications.MainDialog.Application;
+using SELLELOR.Applications.MainDialog.Application.Discovery;
 using SELLELOR.Controller.SoapController;
 using SELLELOR.Controller.SoapController.Exceptions;
 using SELLELOR.Data.DeviceInfoData;
@@ -96,23 +98,40 @@ namespace SELLELOR.Applications.MainDialog.GUI
             inputDlg.InputValue = "";
             if (inputDlg.ShowDialog(this) != DialogResult.OK)
                 return;
+            // An address is refused as the front panel dialog refuses one.
+            string address = inputDlg.InputValue.Trim();
+            IPAddress ipAddress;
+            if (!IPAddress.TryParse(address, out ipAddress)
+                && (Uri.CheckHostName(address) == UriHostNameType.Unknown || !DiscoveryHelper.IsHostNameValid(address)))
+            {
+                MessageBox.Show(this, FrontPanelTemplateDlg.resmgr.GetString("IDS_Input_value"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
 
             // Only the address is known. The store writes BaseModelName with ToString(), so it
             // must not be null; Http and Off let the controllers build the device's URL and ask
             // the device which authentication it uses.
             DeviceSettingsValue newDevice = new DeviceSettingsValue();
-            newDevice.IPAddress = inputDlg.InputValue.Trim();
+            newDevice.IPAddress = address;
             newDevice.BaseModelName = "";
             newDevice.CommunicationMethod = DeviceSettingsValue.COMMUNICATION_METHOD.Http;
             DeviceSettingsValue.CommunicationSettings communication = new DeviceSettingsValue.CommunicationSettings();
             communication.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Off;
             newDevice.CommunicationData = communication;
             // The model the device reports finds its limits in conf\Devices.xml (SupportModels).
-            try { newDevice.ModelName = new SESoapController(newDevice, 9090).GetServiceInformation().sModelName; }
+            try
+            {
+                newDevice.ModelName = new SESoapController(newDevice, 9090).GetServiceInformation().sModelName;
+            }
             catch (SoapControllerException)
             {
-                try { newDevice.ModelName = new HPSoapController(newDevice, 8080).GetServiceInformation().sModelName; }
-                catch (SoapControllerException) { }
+                try
+                {
+                    newDevice.ModelName = new HPSoapController(newDevice, 8080).GetServiceInformation().sModelName;
+                }
+                catch (SoapControllerException)
+                {
+                }
             }
             newDevice.BaseModelName = newDevice.ModelName ?? "";
 
