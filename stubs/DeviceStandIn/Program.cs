@@ -5,6 +5,10 @@
 // sent, in memory, for as long as it runs.
 //
 //     mono DeviceStandIn.exe hypas|se <model name> <user> <password>
+//     mono DeviceStandIn.exe se <model name> <user> <password> expired|policy
+//
+// The last form starts a Sheet Extension device whose user's password has expired or is against
+// the device's password policy.
 using System;
 using System.ServiceModel;
 using System.Threading;
@@ -15,14 +19,16 @@ namespace DeviceStandIn
     {
         static int Main(string[] args)
         {
-            if (args.Length != 4 || (args[0] != "hypas" && args[0] != "se"))
+            if ((args.Length != 4 || (args[0] != "hypas" && args[0] != "se"))
+                && (args.Length != 5 || args[0] != "se" || !SheetExtensionDevice.PasswordStates.ContainsKey(args[4])))
             {
                 Console.Error.WriteLine("usage: DeviceStandIn.exe hypas|se <model name> <user> <password>");
+                Console.Error.WriteLine("       DeviceStandIn.exe se <model name> <user> <password> expired|policy");
                 return 2;
             }
             ServiceHost host = args[0] == "hypas"
                 ? HyPasDevice.Open(args[1], args[2], args[3])
-                : SheetExtensionDevice.Open(args[1], args[2], args[3]);
+                : SheetExtensionDevice.Open(args[1], args[2], args[3], args.Length == 5 ? args[4] : null);
             Console.WriteLine("ready");
             Console.Out.Flush();
             // Runs until its input closes or the process is ended.

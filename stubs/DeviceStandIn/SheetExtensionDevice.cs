@@ -5,8 +5,10 @@
 // operations the controller calls there, told apart by their WS-Addressing Action.
 // - Log in: the user and password it was started with, the password encrypted as the controller
 //   encrypts it (part 018). An unknown user gets INVALID_USERID_ERROR, a wrong password
-//   INVALID_PASSWORD_ERROR. A user named ACCOUNT_LOCKOUT_ERROR, PASSWORD_POLICY_ERROR or
-//   PASSWORD_EXPIRED_ERROR, given the device's password, gets that code.
+//   INVALID_PASSWORD_ERROR. LockOutAfter wrong passwords in a row lock the account: every later
+//   log-in gets ACCOUNT_LOCKOUT_ERROR for as long as the device runs. The right password of a
+//   user whose password has expired or is against the password policy (the state it was started
+//   with) gets PASSWORD_EXPIRED_ERROR or PASSWORD_POLICY_ERROR.
 // - Panel and device calls need a logged-in user (ACCESS_ERROR otherwise); a WS-Security header,
 //   when sent, must hold a token this device gave out.
 // - Panel messages as MessageInspector (part 023) protects them: add, update and delete requests
@@ -52,9 +54,12 @@ namespace DeviceStandIn
         public const string DeviceSettingNs = "http://www.kyoceramita.com/ws/bravalia/setting/device_setting";
         const string Address = "http://127.0.0.1:9090/ws/bravalia/security/authentication_authorization";
         const string Success = "SUCCESS";
-        static readonly string[] UserStates = { "ACCOUNT_LOCKOUT_ERROR", "PASSWORD_POLICY_ERROR", "PASSWORD_EXPIRED_ERROR" };
+        const int LockOutAfter = 3;
+        /// <summary>The password states the device can be started with, and the log-in result of each.</summary>
+        public static readonly Dictionary<string, string> PasswordStates = new Dictionary<string, string> { { "expired", "PASSWORD_EXPIRED_ERROR" }, { "policy", "PASSWORD_POLICY_ERROR" } };
 
-        readonly string model, user, password;
+        readonly string model, user, password, passwordState;
+        int wrongPasswords;
         readonly int chainId = new Random().Next(1, int.MaxValue);
         readonly HashSet<string> tokens = new HashSet<string>();
         readonly SortedDictionary<int, Panel.WORKFLOW_INFORMATION_ENTRY> workflows = new SortedDictionary<int, Panel.WORKFLOW_INFORMATION_ENTRY>();
@@ -71,16 +76,18 @@ namespace DeviceStandIn
             public Queue<Panel.WORKFLOW_INFORMATION_ENTRY> Rest;
         }
 
-        SheetExtensionDevice(string model, string user, string password)
+        SheetExtensionDevice(string model, string user, string password, string passwordState)
         {
             this.model = model;
             this.user = user;
             this.password = password;
+            this.passwordState = passwordState;
         }
 
-        public static ServiceHost Open(string model, string user, string password)
+        /// <param name="passwordState">null, or one of PasswordStates</param>
+        public static ServiceHost Open(string model, string user, string password, string passwordState)
         {
-            SheetExtensionDevice device = new SheetExtensionDevice(model, user, password);
+            SheetExtensionDevice device = new SheetExtensionDevice(model, user, password, passwordState);
             TextMessageEncodingBindingElement encoding = new TextMessageEncodingBindingElement(MessageVersion.Soap12WSAddressing10, Encoding.UTF8);
             encoding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
             HttpTransportBindingElement transport = new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue };
@@ -112,14 +119,23 @@ namespace DeviceStandIn
         {
             Auth.login_systemRequest login = request.login_systemRequest;
             Auth.login_systemResponse response = new Auth.login_systemResponse();
-            if (login.userid != user && !UserStates.Contains(login.userid))
+            if (login.userid != user)
                 response.result = "INVALID_USERID_ERROR";
+            else if (wrongPasswords >= LockOutAfter)
+                response.result = "ACCOUNT_LOCKOUT_ERROR";
             else if (DecryptPassword(login.userid, login.password) != password)
+            {
+                wrongPasswords++;
                 response.result = "INVALID_PASSWORD_ERROR";
-            else if (login.userid != user)
-                response.result = login.userid;
+            }
+            else if (passwordState != null)
+            {
+                wrongPasswords = 0;
+                response.result = PasswordStates[passwordState];
+            }
             else
             {
+                wrongPasswords = 0;
                 response.result = Success;
                 response.usertoken = new Auth.USERTOKEN_ENTRY { token = Guid.NewGuid().ToString("N"), encode = "NONE" };
                 tokens.Add(response.usertoken.token);

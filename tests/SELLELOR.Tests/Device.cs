@@ -12,10 +12,11 @@ namespace SELLELOR.Tests
         readonly Process process;
 
         /// <param name="type">hypas (port 8080) or se (port 9090)</param>
-        public Device(string type, string model, string user, string password)
+        /// <param name="passwordState">se only: expired or policy, the state of the user's password</param>
+        public Device(string type, string model, string user, string password, string passwordState = null)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono",
-                string.Format("\"{0}\" {1} \"{2}\" \"{3}\" \"{4}\"", Path.Combine(Install.Dir, "DeviceStandIn.exe"), type, model, user, password));
+                string.Format("\"{0}\" {1} \"{2}\" \"{3}\" \"{4}\" {5}", Path.Combine(Install.Dir, "DeviceStandIn.exe"), type, model, user, password, passwordState));
             info.UseShellExecute = false;
             info.RedirectStandardInput = true;
             info.RedirectStandardOutput = true;

@@ -280,8 +280,9 @@ namespace SELLELOR.Tests
         }
 
         /// <summary>
-        /// An empty and a duplicate name are refused on the form; a wrong device password, a user
-        /// locked out on the device and a full device are reported.
+        /// An empty and a duplicate name are refused on the form; a wrong device password, a full
+        /// device, an account the device locked out and a password expired or against the policy
+        /// are reported.
         /// </summary>
         [Fact]
         public void G6_G7_RefusedNamesAndRefusingDevices()
@@ -315,9 +316,6 @@ namespace SELLELOR.Tests
             messages.Clear();
             using (new Device("se", "SE-TEST", User, Password))
             {
-                Open("SE-TEST", "ACCOUNT_LOCKOUT_ERROR");
-                Assert.Equal(new[] { Res("IDS_PASSWORD_LOCK_ERROR") }, messages);
-
                 // The device fills up (another client adds workflows) while a new workflow is
                 // being entered.
                 Open("SE-TEST", User);
@@ -331,9 +329,25 @@ namespace SELLELOR.Tests
                 AddControl(1, "Note");
                 client.SetWorkflowData(Other("Scan 9"));
                 Click(dlg, "button_ApplyToList");
-                Until(() => messages.Count == 2);
-                Assert.Equal(new[] { Res("IDS_PASSWORD_LOCK_ERROR"), Res("exc_list_max") }, messages);
+                Until(() => messages.Count == 1);
+                Assert.Equal(new[] { Res("exc_list_max") }, messages);
+                dlg.Dispose();
+
+                // The third wrong password in a row locks the account: the right one is refused too.
+                messages.Clear();
+                for (int i = 0; i < 3; i++)
+                    Open("SE-TEST", User, "wrong");
+                Open("SE-TEST", User);
+                Assert.Equal(new[] { "exc_authenticate_error", "exc_authenticate_error", "exc_authenticate_error", "IDS_PASSWORD_LOCK_ERROR" }.Select(Res), messages);
             }
+            foreach (string[] state in new[] { new[] { "policy", "IDS_PASSWORD_POLICY_ERROR" }, new[] { "expired", "IDS_PASSWORD_EXPIRED_ERROR" } })
+                using (new Device("se", "SE-TEST", User, Password, state[0]))
+                {
+                    messages.Clear();
+                    Open("SE-TEST", User);
+                    Assert.Equal(new[] { Res(state[1]) }, messages);
+                    Assert.True(dlg.IsDisposed);
+                }
         }
     }
 }

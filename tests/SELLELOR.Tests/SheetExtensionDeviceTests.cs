@@ -155,25 +155,18 @@ namespace SELLELOR.Tests
             }
         }
 
+        /// <summary>An unknown user and a wrong workflow password; the other refusals are shown through the dialog.</summary>
         [Fact]
         public void RefusedLoginsAndWorkflowsReachTheCallerAsResultCodes()
         {
             using (new Device("se", Model, User, Password))
             {
-                foreach (string[] login in new[] { new[] { User, "wrong", "INVALID_PASSWORD_ERROR" }, new[] { "nobody", Password, "INVALID_USERID_ERROR" },
-                    new[] { "ACCOUNT_LOCKOUT_ERROR", Password, "ACCOUNT_LOCKOUT_ERROR" }, new[] { "PASSWORD_POLICY_ERROR", Password, "PASSWORD_POLICY_ERROR" },
-                    new[] { "PASSWORD_EXPIRED_ERROR", Password, "PASSWORD_EXPIRED_ERROR" } })
-                    Assert.Equal(login[2], Assert.Throws<SoapControllerException>(() => Controller(login[0], login[1]).InitProc()).ResultCode);
+                Assert.Equal("INVALID_USERID_ERROR", Assert.Throws<SoapControllerException>(() => Controller("nobody", Password).InitProc()).ResultCode);
 
                 SESoapController controller = Controller(User, Password);
                 Assert.True(controller.InitProc());
-                int first = controller.SetWorkflowData(Workflow("Full 0", "wf-pass"));
-                for (int i = 1; i < 10; i++)
-                    controller.SetWorkflowData(Workflow("Full " + i, ""));
-                Assert.Equal("MAXIMUM_INFORMATION_ERROR", Assert.Throws<SoapControllerException>(() => controller.SetWorkflowData(Workflow("One too many", ""))).ResultCode);
-                Assert.Equal("INDIVIDUAL_ERROR", Assert.Throws<SoapControllerException>(() => controller.GetWorkflowDetailData(first, "wrong")).ResultCode);
-                controller.DeleteAllWorkflowData();
-                controller.Logout();
+                int id = controller.SetWorkflowData(Workflow("Invoices", "wf-pass"));
+                Assert.Equal("INDIVIDUAL_ERROR", Assert.Throws<SoapControllerException>(() => controller.GetWorkflowDetailData(id, "wrong")).ResultCode);
             }
         }
     }
