@@ -87,6 +87,8 @@ namespace SELLELOR.Tests
         {
             Install.ClearStores();
             Install.ErrorFolder(Install.NewFolder("error"));
+            string log = Path.Combine(Install.Dir, "log", "SELLELOR.log");
+            long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
             Process service = Install.StartService();
             try
             {
@@ -95,6 +97,12 @@ namespace SELLELOR.Tests
             finally
             {
                 Install.StopService(service);
+            }
+            // The reason it gives for stopping, in the lines it logged this time (a full log rolls over).
+            using (FileStream stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                stream.Position = stream.Length < logged ? 0 : logged;
+                Assert.Contains("SELLELORService OnStart(): Monitoring folder settings is not existing.", new StreamReader(stream).ReadToEnd());
             }
         }
     }
