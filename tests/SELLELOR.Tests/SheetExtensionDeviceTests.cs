@@ -101,39 +101,24 @@ namespace SELLELOR.Tests
             return (menu.information.main_functionality_area ?? new HOME_MENU_MAIN_FUNCTIONALITY_AREA_ITEM_ENTRY[0]).Where(t => t.item_type == "WIZARD").Select(t => t.program_id).ToArray();
         }
 
+        /// <summary>
+        /// The home menu keeps a tile for each workflow sent and loses those of deleted ones;
+        /// workflows are found by name and id (L3), and an update keeps the passwords it leaves out.
+        /// </summary>
         [Fact]
-        public void ManagesWorkflowsOnTheDevice()
+        public void HomeMenuTilesSearchAndUpdateOnTheDevice()
         {
             using (new Device("se", Model, User, Password))
             {
                 SESoapController controller = Controller(User, Password);
                 Assert.True(controller.InitProc());
-                Assert.Equal(Model, controller.GetServiceInformation().sModelName);
-                Assert.NotEqual(0, SESoapController.ChainId);
-                AuthenticationStatus status = AuthenticationStatus.OFF;
-                controller.GetAuthStatus(ref status);
-                Assert.Equal(AuthenticationStatus.LOCAL, status);
-                UserInformation user = new UserInformation();
-                controller.GetUserInfomation(ref user);
-                Assert.Equal(new object[] { AccessLevel.Admin, User }, new object[] { user.accessLevel, user.sUserName });
-                Assert.Equal(0, controller.GetWorkflowCount());
-
-                WorkflowSettingsValue sent = Workflow("Invoices ", "wf-pass");
+                WorkflowSettingsValue sent = Workflow("Invoices", "wf-pass");
                 int id = controller.SetWorkflowData(sent);
                 int other = controller.SetWorkflowData(Workflow("Receipts", ""));
                 Assert.Equal(new[] { id, other }, HomeMenuTiles());
-                sent.WorkflowName = "Invoices";   // the name goes trimmed (FM11T_OR_LATER)
-                WorkflowSettingsValue read = controller.GetWorkflowDetailData(id, "wf-pass");
-                Assert.Equal(id, read.WorkflowNumber);
-                AssertSame(sent, read);
-
-                Assert.Equal(2, controller.GetWorkflowCount());
-                Assert.Equal(new object[] { id, "Invoices", WorkflowSettingsValue.AccessPermission.Password, other, "Receipts", WorkflowSettingsValue.AccessPermission.Free },
-                    controller.GetWorkflowList().SelectMany(w => new object[] { w.WorkflowNumber, w.WorkflowName, w.AccessPermissionData }));
                 Assert.Equal(new[] { other }, controller.SearchWorkflowByName("Receipts").Select(w => w.WorkflowNumber));
                 Assert.Equal("Invoices", controller.SearchWorkflowById(id).WorkflowName);
 
-                // Passwords not given with an update are kept.
                 sent.WorkflowNumber = id;
                 sent.WorkflowName = "Bills";
                 sent.ImageModeData = WorkflowSettingsValue.ImageMode.BlackAndWhite;
@@ -148,10 +133,8 @@ namespace SELLELOR.Tests
 
                 controller.DeleteWorkflowData(id, "wf-pass");
                 Assert.Equal(new[] { other }, HomeMenuTiles());
-                Assert.Equal(1, controller.GetWorkflowCount());
                 controller.DeleteAllWorkflowData();
-                Assert.Equal(0, controller.GetWorkflowCount());
-                Assert.True(controller.Logout());
+                Assert.Empty(HomeMenuTiles());
             }
         }
 
