@@ -20,8 +20,8 @@ namespace SELLELOR.Data.EnvironmentData
     {
         /// <summary>
         /// This lock is static, so every instance shares it and one writer at a time goes through
-        /// the decrypt, edit and encrypt cycle. Get does not take it, so a read can run while a
-        /// write is in progress.
+        /// the decrypt, edit and encrypt cycle. Get takes it as well, because it uses the same
+        /// plain working file.
         /// </summary>
         private static readonly object lockObject = new object();
 
@@ -112,11 +112,16 @@ namespace SELLELOR.Data.EnvironmentData
                     logger.Debug("EnvironmentData AddDistributionSettings(): lock object");
                     try
                     {
-                        // A failed decrypt is only logged here, because a first add may have no
-                        // encrypted file yet. The code goes on and creates an empty plain file.
+                        // A failed decrypt stops the add only when an encrypted file exists,
+                        // because a first add may have no encrypted file yet. Then the code goes
+                        // on and creates an empty plain file.
                         if (!encryptFile.DecryptDataFile(sEncDistributionFile, sDistributionFile))
                         {
                             logger.Error("EnvironmentData AddDistributionSettings(): failed DecryptDataFile():");
+                            if (CommonMethods.CheckFileExist(sEncDistributionFile))
+                            {
+                                return false;
+                            }
                         }
                         if (!CommonMethods.CheckFileExist(sDistributionFile))
                         {
@@ -128,6 +133,11 @@ namespace SELLELOR.Data.EnvironmentData
                         valueList = GetDistributionSettingsFromFile(sDistributionFile);
                         if (valueList == null)
                         {
+                            if (new FileInfo(sDistributionFile).Length != 0)
+                            {
+                                logger.Error("EnvironmentData AddDistributionSettings(): failed GetDistributionSettingsFromFile()");
+                                return false;
+                            }
                             valueList = new List<DistributionSettingsValue>();
                         }
                         foreach (DistributionSettingsValue value in valueList)
@@ -177,6 +187,7 @@ namespace SELLELOR.Data.EnvironmentData
         public List<DistributionSettingsValue> GetDistributionSettingsList()
         {
             logger.Debug("EnvironmentData GetDistributionSettingsList(): starting GetDistributionSettingsList");
+            lock (lockObject)
             try
             {
                 if (!encryptFile.DecryptDataFile(sEncDistributionFile, sDistributionFile))
@@ -703,8 +714,9 @@ namespace SELLELOR.Data.EnvironmentData
             string sMachineName = ouputCondition.sDestination.Substring(0, 2);
             if (sMachineName != @"\\")
             {
-                StringBuilder sb = new StringBuilder();
-                // Sets the buffer to 127 characters, but reports 1024 as its size to the API.
+                StringBuilder sb = new StringBuilder(1024);
+                // Allocates a buffer of 1024 characters, sets its length to 127, and reports 1024
+                // as its size to the API.
                 sb.Length = 127;
                 int length = 1024;
 
