@@ -39,9 +39,9 @@ namespace SELLELOR.Data.EnvironmentData
         public bool SetErrorFolderSettings(ErrorFolderSettingValue data)
         {
             logger.Debug("EnvironmentData SetErrorFolderSettings(): starting SetErrorFolderSettings");
-            try
+            lock (lockObject)
             {
-                lock (lockObject)
+            try
                 {
                     logger.Debug("EnvironmentData SetErrorFolderSettings(): lock object");
                     // A failed decrypt is only logged, so a first save still creates the file.
@@ -66,7 +66,6 @@ namespace SELLELOR.Data.EnvironmentData
                         return false;
                     }
                 }
-            }
             catch (Exception ex)
             {
                 logger.Error("EnvironmentData SetErrorFolderSettings(): ex.Message:" + ex.Message);
@@ -74,7 +73,7 @@ namespace SELLELOR.Data.EnvironmentData
             }
             finally
             {
-                // This finally is outside the lock. Another call can therefore encrypt or delete
+                // This finally runs inside the lock, so no other call can encrypt or delete
                 // the plain file while this one still holds it.
                 if (CommonMethods.CheckFileExist(sErrorFolderFile))
                 {
@@ -83,6 +82,7 @@ namespace SELLELOR.Data.EnvironmentData
                         File.Delete(sErrorFolderFile);
                     }
                 }
+            }
             }
             logger.Debug("EnvironmentData SetErrorFolderSettings(): unlock object");
             return true;
@@ -94,29 +94,32 @@ namespace SELLELOR.Data.EnvironmentData
         public ErrorFolderSettingValue GetErrorFolderSettings()
         {
             logger.Debug("EnvironmentData GetErrorFolderSettings(): starting GetErrorFolderSettings");
-            try
+            lock (lockObject)
             {
-                if (!encryptFile.DecryptDataFile(sEncErrorFolderFile, sErrorFolderFile))
+                try
                 {
-                    logger.Error("EnvironmentData GetErrorFolderSettings(): failed DecryptDataFile():");
-                    return null;
-                }
-
-                if (!CommonMethods.CheckFileExist(sErrorFolderFile))
-                {
-                    logger.Debug("EnvironmentData GetErrorFolderSettings(): file is not existing:" + sErrorFolderFile);
-                    return null;
-                }
-
-                return GetErrorFolderSettingFromFile(sErrorFolderFile);
-            }
-            finally
-            {
-                if (CommonMethods.CheckFileExist(sErrorFolderFile))
-                {
-                    if (encryptFile.EncryptDataFile(sErrorFolderFile, sEncErrorFolderFile))
+                    if (!encryptFile.DecryptDataFile(sEncErrorFolderFile, sErrorFolderFile))
                     {
-                        File.Delete(sErrorFolderFile);
+                        logger.Error("EnvironmentData GetErrorFolderSettings(): failed DecryptDataFile():");
+                        return null;
+                    }
+
+                    if (!CommonMethods.CheckFileExist(sErrorFolderFile))
+                    {
+                        logger.Debug("EnvironmentData GetErrorFolderSettings(): file is not existing:" + sErrorFolderFile);
+                        return null;
+                    }
+
+                    return GetErrorFolderSettingFromFile(sErrorFolderFile);
+                }
+                finally
+                {
+                    if (CommonMethods.CheckFileExist(sErrorFolderFile))
+                    {
+                        if (encryptFile.EncryptDataFile(sErrorFolderFile, sEncErrorFolderFile))
+                        {
+                            File.Delete(sErrorFolderFile);
+                        }
                     }
                 }
             }
