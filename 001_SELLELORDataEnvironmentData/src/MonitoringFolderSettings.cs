@@ -93,17 +93,21 @@ namespace SELLELOR.Data.EnvironmentData
             // apart from being re-encrypted.
             logger.Debug("EnvironmentData AddMonitoringFolder(): starting AddMonitoringFolder");
 
+            lock (lockObject)
+            {
             try
             {
-                lock (lockObject)
-                {
                     logger.Debug("EnvironmentData AddMonitoringFolder(): lock object");
 
-                    // A failed decrypt is only logged here, not returned, so adding still works
-                    // when no encrypted file exists yet, for example on first use.
+                    // A failed decrypt returns only when the encrypted file exists, so adding still
+                    // works when no encrypted file exists yet, for example on first use.
                     if (!encryptFile.DecryptDataFile(sEncMonitoringFolderFile, sMonitoringFolderFile))
                     {
                         logger.Error("EnvironmentData AddMonitoringFolder(): failed DecryptDataFile():");
+                        if (CommonMethods.CheckFileExist(sEncMonitoringFolderFile))
+                        {
+                            return false;
+                        }
                     }
 
                     // The writer below refuses to write unless the file exists, so an empty file
@@ -113,11 +117,16 @@ namespace SELLELOR.Data.EnvironmentData
                         File.Create(sMonitoringFolderFile).Close();
                     }
 
-                    // An empty or unreadable file gives null, which is treated as an empty list,
-                    // so the new entry replaces whatever could not be parsed.
+                    // An empty file gives null, which is treated as an empty list; a file with
+                    // content that cannot be parsed is left as it is.
                     List<MonitoringFolderValue> mddataList = GetMonitoringFolderSettingsFromFile(sMonitoringFolderFile);
                     if (mddataList == null)
                     {
+                        if (new FileInfo(sMonitoringFolderFile).Length > 0)
+                        {
+                            logger.Debug("EnvironmentData AddMonitoringFolder(): failed GetMonitoringFolderSettingsFromFile()");
+                            return false;
+                        }
                         mddataList = new List<MonitoringFolderValue>();
                     }
 
@@ -137,7 +146,6 @@ namespace SELLELOR.Data.EnvironmentData
                         logger.Debug("EnvironmentData AddMonitoringFolder(): failed AddMonitoringFolderSettingsToFile()");
                         return false;
                     }
-                }
             }
             catch (Exception ex)
             {
@@ -156,6 +164,7 @@ namespace SELLELOR.Data.EnvironmentData
                     }
                 }
             }
+            }
             logger.Debug("EnvironmentData AddMonitoringFolder(): unlock object");
             return true;
         }
@@ -166,8 +175,10 @@ namespace SELLELOR.Data.EnvironmentData
         /// <returns>Monitoring folder setting list</returns>
         public List<MonitoringFolderValue> GetMonitoringFolderList()
         {
-            // No lock is taken here, so a read can run while a locked method is in the middle of
-            // rewriting the files.
+            // The shared lock is taken here, so a read never runs while a locked method is in the
+            // middle of rewriting the files.
+            lock (lockObject)
+            {
             try
             {
                 logger.Debug("EnvironmentData GetMonitoringFolderList(): starting GetMonitoringFolderList");
@@ -197,6 +208,7 @@ namespace SELLELOR.Data.EnvironmentData
                         File.Delete(sMonitoringFolderFile);
                     }
                 }
+            }
             }
         }
 
@@ -363,10 +375,10 @@ namespace SELLELOR.Data.EnvironmentData
         {
             logger.Debug("EnvironmentData DeleteAllMonitoringFolder(): starting DeleteAllMonitoringFolder");
 
+            lock (lockObject)
+            {
             try
             {
-                lock (lockObject)
-                {
                     logger.Debug("EnvironmentData DeleteAllMonitoringFolder(): lock object");
 
                     if (!encryptFile.DecryptDataFile(sEncMonitoringFolderFile, sMonitoringFolderFile))
@@ -389,7 +401,6 @@ namespace SELLELOR.Data.EnvironmentData
                         logger.Debug("EnvironmentData DeleteAllMonitoringFolder(): failed AddMonitoringFolderSettingsToFile()");
                         return false;
                     }
-                }
                 logger.Debug("EnvironmentData DeleteAllMonitoringFolder(): unlock object");
                 return true;
             }
@@ -402,6 +413,7 @@ namespace SELLELOR.Data.EnvironmentData
                         File.Delete(sMonitoringFolderFile);
                     }
                 }
+            }
             }
         }
 
