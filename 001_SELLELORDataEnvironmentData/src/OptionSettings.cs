@@ -20,7 +20,7 @@ namespace SELLELOR.Data.EnvironmentData
         internal static log4net.ILog logger = log4net.LogManager.GetLogger("SELLELOR.log");
 
         /// <summary>
-        /// One lock shared by all instances for the option file; only SetOptionSettings takes it.
+        /// One lock shared by all instances for the option file; SetOptionSettings and GetOptionSettings take it.
         /// </summary>
         private static readonly object lockObject = new object();
 
@@ -55,9 +55,9 @@ namespace SELLELOR.Data.EnvironmentData
         {
             logger.Debug("EnvironmentData SetOptionSettings(): starting SetOptionSettings");
 
-            try
+            lock (lockObject)
             {
-                lock (lockObject)
+            try
                 {
                     logger.Debug("EnvironmentData SetOptionSettings(): lock object");
 
@@ -87,7 +87,6 @@ namespace SELLELOR.Data.EnvironmentData
                         return false;
                     }
                 }
-            }
             catch (Exception ex)
             {
                 logger.Error("EnvironmentData SetOptionSettings(): ex.Message:" + ex.Message);
@@ -104,6 +103,7 @@ namespace SELLELOR.Data.EnvironmentData
                     }
                 }
             }
+            }
             logger.Debug("EnvironmentData SetOptionSettings(): unlock object");
             return true;
         }
@@ -116,7 +116,9 @@ namespace SELLELOR.Data.EnvironmentData
         {
             logger.Debug("EnvironmentData GetOptionSettings(): starting GetOptionSettings");
 
-            // No lock is taken, so this read can overlap a save in progress.
+            // The shared lock keeps this read from overlapping a save in progress.
+            lock (lockObject)
+            {
             try
             {
                 if (!encryptFile.DecryptDataFile(sEncOptionSettingsFile, sOptionSettingsFile))
@@ -145,6 +147,7 @@ namespace SELLELOR.Data.EnvironmentData
                     }
                 }
 
+            }
             }
         }
 
