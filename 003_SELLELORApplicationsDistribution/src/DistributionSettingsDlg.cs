@@ -1527,6 +1527,7 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
             catch (Exception ex)
             {
                 logger.Error("DistributionSettings : button_ApplyToList_Click() : ex :" + ex.Message);
+                bErrorSettings = true;
                 MessageBox.Show(this, resmgr.GetString("IDS_INSTALL_REASON_UNKNOWN"),
                     this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
