@@ -286,7 +286,7 @@ namespace SELLELOR.Applications.OptionSettings.GUI
 			// 
 			// OptionSettingsDlg
 			// 
-			this.AcceptButton = this.button_removeFile;
+			this.AcceptButton = this.button_OK;
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.button_Cancel;
@@ -934,8 +934,8 @@ namespace SELLELOR.Applications.OptionSettings.GUI
 
         #region button_removeFile_Click
         /// <summary>
-        /// This is the form's AcceptButton, so pressing Enter in a text box also lands here. The
-        /// OK/Cancel confirmation below is the only step between that key press and the purge.
+        /// Runs when the purge button is clicked. The
+        /// OK/Cancel confirmation below is the only step between that click and the purge.
         /// </summary>
         private void button_removeFile_Click(object sender, EventArgs e)
         {
