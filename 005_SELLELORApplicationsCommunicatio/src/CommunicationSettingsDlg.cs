@@ -192,8 +192,9 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI
             {
                 this.error = false;
                 errorProvider1.SetError(this.label_username, "");
+                btn_Okay.DialogResult = DialogResult.None;
                 SetCommunicationData();
-                this.DialogResult = DialogResult.OK;
+                this.DialogResult = btn_Okay.DialogResult;
             }
 		}
 
@@ -209,7 +210,7 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI
 		//
 		private void textBox_UserName_TextChanged(object sender, System.EventArgs e)
 		{
-            this.TextChanged -= new System.EventHandler(this.textBox_UserName_TextChanged);
+            ((TextBox)sender).TextChanged -= new System.EventHandler(this.textBox_UserName_TextChanged);
             System.Text.Encoding enc1 = System.Text.Encoding.GetEncoding("shift-jis");
             // Shift-JIS byte count, not character count, limits the name to 385 bytes. Each pass
             // removes the character just before the caret. If the caret is at the start, the first
@@ -226,7 +227,7 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI
 
                 ((TextBox)sender).SelectionStart = pos;
             }
-            this.TextChanged += new System.EventHandler(this.textBox_UserName_TextChanged);
+            ((TextBox)sender).TextChanged += new System.EventHandler(this.textBox_UserName_TextChanged);
 		}
 
 		//
