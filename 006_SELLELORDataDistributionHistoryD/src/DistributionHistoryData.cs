@@ -83,9 +83,9 @@ namespace SELLELOR.Data.DistributionHistoryData
         {
             logger.Debug("DistributionHistoryData AddDistributionHistory(): starting AddDistributionHistory");
 
-            try
+            lock (lockObject)
             {
-                lock (lockObject)
+                try
                 {
                     logger.Debug("DistributionHistoryData AddDistributionHistory(): lock object");
 
@@ -124,22 +124,22 @@ namespace SELLELOR.Data.DistributionHistoryData
                         return false;
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                logger.Error("DistributionHistoryData AddDistributionHistory(): ex.Message:" + ex.Message);
-                return false;
-            }
-            finally
-            {
-                // Runs on every exit path, including early returns and exceptions. The plain file
-                // is deleted only if encryption succeeded, so data is never lost just because
-                // encryption failed.
-                if (CheckFileExist(sDistributionHistoryDataFile))
+                catch (Exception ex)
                 {
-                    if (encryptFile.EncryptDataFile(sDistributionHistoryDataFile, sEncDistributionHistoryDataFile))
+                    logger.Error("DistributionHistoryData AddDistributionHistory(): ex.Message:" + ex.Message);
+                    return false;
+                }
+                finally
+                {
+                    // Runs on every exit path, including early returns and exceptions. The plain file
+                    // is deleted only if encryption succeeded, so data is never lost just because
+                    // encryption failed.
+                    if (CheckFileExist(sDistributionHistoryDataFile))
                     {
-                        File.Delete(sDistributionHistoryDataFile);
+                        if (encryptFile.EncryptDataFile(sDistributionHistoryDataFile, sEncDistributionHistoryDataFile))
+                        {
+                            File.Delete(sDistributionHistoryDataFile);
+                        }
                     }
                 }
             }
@@ -150,33 +150,36 @@ namespace SELLELOR.Data.DistributionHistoryData
 
         /// <summary>
         /// Returns null when decryption fails, when there is no file, or when parsing fails. This
-        /// read does not take lockObject.
+        /// read takes lockObject.
         /// </summary>
         public List<DistributionHistoryDataValue> GetDistributionHistoryList()
         {
             logger.Debug("DistributionHistoryData GetDistributionHistoryList(): starting GetDistributionHistoryList");
 
-            try
+            lock (lockObject)
             {
-                if (!encryptFile.DecryptDataFile(sEncDistributionHistoryDataFile, sDistributionHistoryDataFile))
+                try
                 {
-                    logger.Error("EnvironmentData AddDistributionHistory(): failed DecryptDataFile():");
-                    return null;
-                }
-                if (!CheckFileExist(sDistributionHistoryDataFile))
-                {
-                    logger.Debug("DistributionHistoryData GetDistributionHistoryList(): file is not existing:" + sDistributionHistoryDataFile);
-                    return null;
-                }
-                return GetDistributionHistoryDataFromFile(sDistributionHistoryDataFile);
-            }
-            finally
-            {
-                if (CheckFileExist(sDistributionHistoryDataFile))
-                {
-                    if (encryptFile.EncryptDataFile(sDistributionHistoryDataFile, sEncDistributionHistoryDataFile))
+                    if (!encryptFile.DecryptDataFile(sEncDistributionHistoryDataFile, sDistributionHistoryDataFile))
                     {
-                        File.Delete(sDistributionHistoryDataFile);
+                        logger.Error("EnvironmentData AddDistributionHistory(): failed DecryptDataFile():");
+                        return null;
+                    }
+                    if (!CheckFileExist(sDistributionHistoryDataFile))
+                    {
+                        logger.Debug("DistributionHistoryData GetDistributionHistoryList(): file is not existing:" + sDistributionHistoryDataFile);
+                        return null;
+                    }
+                    return GetDistributionHistoryDataFromFile(sDistributionHistoryDataFile);
+                }
+                finally
+                {
+                    if (CheckFileExist(sDistributionHistoryDataFile))
+                    {
+                        if (encryptFile.EncryptDataFile(sDistributionHistoryDataFile, sEncDistributionHistoryDataFile))
+                        {
+                            File.Delete(sDistributionHistoryDataFile);
+                        }
                     }
                 }
             }
@@ -262,9 +265,9 @@ namespace SELLELOR.Data.DistributionHistoryData
         public bool DeleteAllDistributionHistoryData()
         {
             logger.Debug("DistributionHistoryData DeleteAllDistributionHistoryData(): starting DeleteAllDistributionHistoryData");
-            try
+            lock (lockObject)
             {
-                lock (lockObject)
+                try
                 {
                     logger.Debug("DistributionHistoryData DeleteAllDistributionHistoryData(): lock object");
 
@@ -288,14 +291,14 @@ namespace SELLELOR.Data.DistributionHistoryData
                         return false;
                     }
                 }
-            }
-            finally
-            {
-                if (CheckFileExist(sDistributionHistoryDataFile))
+                finally
                 {
-                    if (encryptFile.EncryptDataFile(sDistributionHistoryDataFile, sEncDistributionHistoryDataFile))
+                    if (CheckFileExist(sDistributionHistoryDataFile))
                     {
-                        File.Delete(sDistributionHistoryDataFile);
+                        if (encryptFile.EncryptDataFile(sDistributionHistoryDataFile, sEncDistributionHistoryDataFile))
+                        {
+                            File.Delete(sDistributionHistoryDataFile);
+                        }
                     }
                 }
             }
