@@ -361,7 +361,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// Encrypt data file
 				if (File.Exists(sFileName))
 				{
-					if(encF.EncryptDataFile(sEncFileName, sEncFileName))
+					if(encF.EncryptDataFile(sFileName, sEncFileName))
 						File.Delete(sFileName);
 				}
 			}
