@@ -211,6 +211,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                             if (bReorderedItems)
                             {
                                 // Reorder finished, check DataTable3(old item list) to get new reordered item list
+                                list = new List<string>();
                                 if (this.workflowSettingsDataSet.DataTable3.Rows.Count > 0)
                                 {
                                     foreach (DataRow tableRow in this.workflowSettingsDataSet.DataTable3.Rows)
