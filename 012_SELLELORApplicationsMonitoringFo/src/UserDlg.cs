@@ -158,8 +158,8 @@ namespace SELLELOR.Applications.MonitoringFolder.GUI
 
         /// <summary>
         /// Returns true when the input resolves to the same SID as any listed account. A failure to
-        /// translate, whether of the input or of a listed entry, also returns true, so the name is
-        /// treated as taken.
+        /// translate the input also returns true, so the name is treated as taken. Listed entries
+        /// that no longer resolve are skipped.
         /// </summary>
         private bool checkExistingAccount(string accountNameInput)
         {
@@ -172,7 +172,15 @@ namespace SELLELOR.Applications.MonitoringFolder.GUI
                 foreach (string strAccount in m_lstAccountName)
                 {
                     NTAccount existingAccount = new NTAccount(strAccount);
-                    SecurityIdentifier existingSid = (SecurityIdentifier)existingAccount.Translate(typeof(SecurityIdentifier));
+                    SecurityIdentifier existingSid;
+                    try
+                    {
+                        existingSid = (SecurityIdentifier)existingAccount.Translate(typeof(SecurityIdentifier));
+                    }
+                    catch (Exception)
+                    {
+                        continue;
+                    }
                     if (existingSid == sidCreatedAccount)
                         accountExist = true;
 
