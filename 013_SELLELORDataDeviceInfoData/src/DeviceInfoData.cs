@@ -61,16 +61,22 @@ namespace SELLELOR.Data.DeviceInfoData
                 logger.Debug("DeviceInfoData AddDeviceInfo(): lock object");
                 try
                 {
-                    // A failed decrypt is only logged here and Add carries on, so a missing
-                    // encrypted file still lets the first device be added to a new list.
+                    // A failed decrypt stops Add when an encrypted file exists. Otherwise it is only
+                    // logged, so a missing encrypted file still lets the first device be added to a new list.
                     if (!encryptFile.DecryptDataFile(sEncFileName, sFileName))
                     {
                         logger.Debug("DeviceInfoData AddDeviceInfo(): failed DecryptDataFile():");
+                        if (CheckFileExist(sEncFileName))
+                        {
+                            File.Delete(sFileName);
+                            return false;
+                        }
                     }
 
                     // An empty file is created when none exists, because AddDeviceInfoDataToFile
                     // refuses to write to a path that is not already there.
-                    if (!CheckFileExist(sFileName))
+                    bool bNewFile = !CheckFileExist(sFileName);
+                    if (bNewFile)
                     {
 						FileStream fs = File.Create(sFileName);
 						fs.Close();
@@ -81,7 +87,14 @@ namespace SELLELOR.Data.DeviceInfoData
                     // still be added.
                     List<DeviceSettingsValue> deviceInfoList = GetDeviceInfoListFromFile(sFileName);
                     if (deviceInfoList == null)
+                    {
+                        if (!bNewFile)
+                        {
+                            logger.Debug("DeviceInfoData AddDeviceInfo(): failed GetDeviceInfoListFromFile():");
+                            return false;
+                        }
                         deviceInfoList = new List<DeviceSettingsValue>();
+                    }
 
 					//Check duplicate entry
 					foreach (DeviceSettingsValue info in deviceInfoList)
@@ -127,11 +140,13 @@ namespace SELLELOR.Data.DeviceInfoData
 
         /// <summary>
         /// Returns null when decryption fails or no file exists, and an empty list when the file
-        /// has no entries. Callers must handle both cases. This method does not take lockObject.
+        /// has no entries. Callers must handle both cases. This method takes lockObject.
         /// </summary>
         public List<DeviceSettingsValue> GetDeviceInfoList()
         {
             logger.Debug("DeviceInfoData GetDeviceInfoList(): starting GetDeviceInfoList");
+            lock (lockObject)
+            {
 
             if (!encryptFile.DecryptDataFile(sEncFileName, sFileName))
             {
@@ -156,6 +171,7 @@ namespace SELLELOR.Data.DeviceInfoData
             }
 
             return deviceInfoList;
+            }
         }
 
         public bool UpdateDeviceInfoData(DeviceSettingsValue data)
@@ -538,7 +554,7 @@ namespace SELLELOR.Data.DeviceInfoData
                     // constant. For example, SUPPORT_TYPE.HPNotInstall is written as
                     // "HPNotInstall", which matches sSupportTypeHyPASInst.
                     xmlWriter.WriteElementString(XML_TAG_SUPPORTTYPE, SELLELOR.Controller.Util.CommonMethods.StoredName(info.SupportType));
-                    xmlWriter.WriteElementString(XML_TAG_BASEMODELNAME, info.BaseModelName.ToString());
+                    xmlWriter.WriteElementString(XML_TAG_BASEMODELNAME, info.BaseModelName);
 
                     xmlWriter.WriteStartElement(XML_TAG_COMMUNICATION);
                     // Credentials are written into the plain XML. They are protected only by the

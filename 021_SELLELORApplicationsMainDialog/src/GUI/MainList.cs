@@ -108,12 +108,10 @@ namespace SELLELOR.Applications.MainDialog.GUI
                 return;
             }
 
-            // Only the address is known. The store writes BaseModelName with ToString(), so it
-            // must not be null; Http and Off let the controllers build the device's URL and ask
-            // the device which authentication it uses.
+            // Only the address is known. Http and Off let the controllers build the device's URL
+            // and ask the device which authentication it uses.
             DeviceSettingsValue newDevice = new DeviceSettingsValue();
             newDevice.IPAddress = address;
-            newDevice.BaseModelName = "";
             newDevice.CommunicationMethod = DeviceSettingsValue.COMMUNICATION_METHOD.Http;
             DeviceSettingsValue.CommunicationSettings communication = new DeviceSettingsValue.CommunicationSettings();
             communication.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Off;
@@ -133,7 +131,7 @@ namespace SELLELOR.Applications.MainDialog.GUI
                 {
                 }
             }
-            newDevice.BaseModelName = newDevice.ModelName ?? "";
+            newDevice.BaseModelName = newDevice.ModelName;
 
             if (!deviceInfoData.AddDeviceInfo(newDevice))
             {
