@@ -627,16 +627,15 @@ namespace SELLELOR.Data.FolderOperator
                 FileInfo[] files = folderInfo.GetFiles();
                 foreach (FileInfo file in files)
                 {
-                    // Only the top level is emptied. Directory.Delete without recursion throws on
-                    // a non-empty subfolder, which stops the loop and returns false with the
-                    // earlier deletions already done.
+                    // Files at the top level are deleted here, and each subfolder is then deleted
+                    // together with its contents.
                     File.Delete(file.FullName);
                 }
 
                 DirectoryInfo[] directories = folderInfo.GetDirectories();
                 foreach (DirectoryInfo directory in directories)
                 {
-                    Directory.Delete(directory.FullName);
+                    Directory.Delete(directory.FullName, true);
                 }
             }
             catch (Exception ex)
