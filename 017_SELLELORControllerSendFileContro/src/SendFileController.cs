@@ -343,7 +343,8 @@ namespace SELLELOR.Controller.SendFileController
 							// matters only if "@SET@" matches first, because && short-circuits.
 							ch = file.Name.ToCharArray();
 							if (file.Name.StartsWith("@SET@")
-								&& ch[29] == '#' && ch[44] == '#')
+								&& ch[29] == '#' && ch[44] == '#'
+								&& sScanFileNameWithoutExt.Contains(Path.GetFileNameWithoutExtension(file.Name.Substring(nAddedFileNameLenForSheetExt))))
 							{
 								eMetadataType = MetadataType.SheetExtension;
 								// GetMetadataForSheetExt returns null when parsing fails, so the
@@ -556,10 +557,10 @@ namespace SELLELOR.Controller.SendFileController
 							{
 								foreach (FileInfo fileInfo in allFileList)
 								{
-									// Here matching is by containment: a file is deleted when its
-									// base name appears anywhere inside the metadata file name, so
-									// short base names can match unrelated files.
-									if (sMetaEndFileName.Contains(Path.GetFileNameWithoutExtension(fileInfo.Name)) == true)
+									// A file of this scan starts with "@SET@" and its base name
+									// contains the part of the metadata file name after the header.
+									if (fileInfo.Name.StartsWith("@SET@")
+										&& Path.GetFileNameWithoutExtension(fileInfo.Name).Contains(Path.GetFileNameWithoutExtension(sMetaEndFileName.Substring(nAddedFileNameLenForSheetExt))) == true)
 										File.Delete(fileInfo.FullName);
 								}
 								return SendResult.Error;
