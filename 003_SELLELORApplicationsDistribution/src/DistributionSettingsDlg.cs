@@ -2307,7 +2307,7 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
         /// <param name="e"></param>
         private void textBox_Value_TextChanged(object sender, EventArgs e)
         {
-            this.TextChanged -= new System.EventHandler(this.textBox_Value_TextChanged);
+            ((TextBox)sender).TextChanged -= new System.EventHandler(this.textBox_Value_TextChanged);
 
             Encoding enc = Encoding.GetEncoding("shift-jis");
 
@@ -2322,7 +2322,7 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
                 ((TextBox)sender).Text = ((TextBox)sender).Text.Remove(point, 1);
                 ((TextBox)sender).SelectionStart = point;
             }
-            this.TextChanged += new System.EventHandler(this.textBox_Value_TextChanged);
+            ((TextBox)sender).TextChanged += new System.EventHandler(this.textBox_Value_TextChanged);
         }
 
         /// <summary>
@@ -2896,7 +2896,7 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
                 }
             }
 
-            this.TextChanged -= new System.EventHandler(this.textBox_UserName_TextChanged);
+            ((TextBox)sender).TextChanged -= new System.EventHandler(this.textBox_Host_name_TextChanged);
 
             Encoding enc = Encoding.GetEncoding("shift-jis");
 
@@ -2914,7 +2914,7 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
                 ((TextBox)sender).Text = ((TextBox)sender).Text.Remove(point, 1);
                 ((TextBox)sender).SelectionStart = point;
             }
-            this.TextChanged += new System.EventHandler(this.textBox_UserName_TextChanged);
+            ((TextBox)sender).TextChanged += new System.EventHandler(this.textBox_Host_name_TextChanged);
             bChangedItem = true;
             return;
         }
@@ -3402,7 +3402,7 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
         /// <param name="e"></param>
         private void textBoxUserName_TextChanged(object sender, EventArgs e)
         {
-            this.TextChanged -= new System.EventHandler(this.textBox_UserName_TextChanged);
+            ((TextBox)sender).TextChanged -= new System.EventHandler(this.textBoxUserName_TextChanged);
 
             Encoding enc = Encoding.GetEncoding("shift-jis");
 
@@ -3421,7 +3421,7 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
                 ((TextBox)sender).Text = ((TextBox)sender).Text.Remove(point, 1);
                 ((TextBox)sender).SelectionStart = point;
             }
-            this.TextChanged += new System.EventHandler(this.textBox_UserName_TextChanged);
+            ((TextBox)sender).TextChanged += new System.EventHandler(this.textBoxUserName_TextChanged);
             bChangedItem = true;
         }
 

@@ -637,7 +637,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         /// </summary>
         private void textBox_ShareFolder_TextChanged(object sender, EventArgs e)
         {
-            this.TextChanged -= new EventHandler(textBox_ShareFolder_TextChanged);
+            ((TextBox)sender).TextChanged -= new EventHandler(textBox_ShareFolder_TextChanged);
             Encoding enc = Encoding.GetEncoding("shift-jis");
 
             while (80 < enc.GetByteCount(((TextBox)sender).Text))
@@ -650,7 +650,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 ((TextBox)sender).Text = ((TextBox)sender).Text.Remove(sel, 1);
                 ((TextBox)sender).SelectionStart = sel;
             }
-            this.TextChanged += new EventHandler(textBox_ShareFolder_TextChanged);
+            ((TextBox)sender).TextChanged += new EventHandler(textBox_ShareFolder_TextChanged);
 
             bChangedItem = true;
         }
