@@ -89,11 +89,15 @@ namespace SELLELOR.Data.DistributionHistoryData
                 {
                     logger.Debug("DistributionHistoryData AddDistributionHistory(): lock object");
 
-                    // A failed decrypt is only logged. The method goes on and, if no plain file
-                    // exists, starts a new empty one.
+                    // A failed decrypt stops the add only when an encrypted file exists. Otherwise
+                    // the method goes on and, if no plain file exists, starts a new empty one.
                     if (!encryptFile.DecryptDataFile(sEncDistributionHistoryDataFile, sDistributionHistoryDataFile))
                     {
                         logger.Error("EnvironmentData AddDistributionHistory(): failed DecryptDataFile():");
+                        if (CheckFileExist(sEncDistributionHistoryDataFile))
+                        {
+                            return false;
+                        }
                     }
                     if (!CheckFileExist(sDistributionHistoryDataFile))
                     {
@@ -105,6 +109,11 @@ namespace SELLELOR.Data.DistributionHistoryData
                     List<DistributionHistoryDataValue> HistoryDataList = GetDistributionHistoryDataFromFile(sDistributionHistoryDataFile);
                     if (HistoryDataList == null)
                     {
+                        if (new FileInfo(sDistributionHistoryDataFile).Length != 0)
+                        {
+                            logger.Error("DistributionHistoryData AddDistributionHistory(): failed GetDistributionHistoryDataFromFile()");
+                            return false;
+                        }
                         HistoryDataList = new List<DistributionHistoryDataValue>();
                     }
                     else if (HistoryDataList.Count == nMaxHistroryCount)
