@@ -39,9 +39,9 @@ namespace SELLELOR.Data.EnvironmentData
         /// <returns>true (success), false (failure)</returns>
         public bool SetRecycleBinSettings(RecycleBinValue data)
         {
-            try
+            lock (lockObject)
             {
-                lock (lockObject)
+                try
                 {
                     if (!encryptFile.DecryptDataFile(sEncRecycleBinSettingsFile, sRecycleBinSettingsFile))
                     {
@@ -71,19 +71,19 @@ namespace SELLELOR.Data.EnvironmentData
                         xmlTextWriter.Close();
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                logger.Error("EnvironmentData SetRecycleBinSettings(): ex.Message:" + ex.Message);
-                return false;
-            }
-            finally
-            {
-                if (CommonMethods.CheckFileExist(sRecycleBinSettingsFile))
+                catch (Exception ex)
                 {
-                    if (encryptFile.EncryptDataFile(sRecycleBinSettingsFile, sEncRecycleBinSettingsFile))
+                    logger.Error("EnvironmentData SetRecycleBinSettings(): ex.Message:" + ex.Message);
+                    return false;
+                }
+                finally
+                {
+                    if (CommonMethods.CheckFileExist(sRecycleBinSettingsFile))
                     {
-                        File.Delete(sRecycleBinSettingsFile);
+                        if (encryptFile.EncryptDataFile(sRecycleBinSettingsFile, sEncRecycleBinSettingsFile))
+                        {
+                            File.Delete(sRecycleBinSettingsFile);
+                        }
                     }
                 }
             }
@@ -96,55 +96,58 @@ namespace SELLELOR.Data.EnvironmentData
         /// <returns>the settings, or null when none are stored or the file cannot be read</returns>
         public RecycleBinValue GetRecycleBinSettings()
         {
-            XmlTextReader xmlTextReader = null;
-            try
+            lock (lockObject)
             {
-                if (!encryptFile.DecryptDataFile(sEncRecycleBinSettingsFile, sRecycleBinSettingsFile))
+                XmlTextReader xmlTextReader = null;
+                try
                 {
-                    logger.Error("EnvironmentData GetRecycleBinSettings(): failed DecryptDataFile():");
+                    if (!encryptFile.DecryptDataFile(sEncRecycleBinSettingsFile, sRecycleBinSettingsFile))
+                    {
+                        logger.Error("EnvironmentData GetRecycleBinSettings(): failed DecryptDataFile():");
+                        return null;
+                    }
+
+                    RecycleBinValue dataInfo = new RecycleBinValue();
+                    xmlTextReader = new XmlTextReader(sRecycleBinSettingsFile);
+                    xmlTextReader.DtdProcessing = DtdProcessing.Prohibit;
+                    xmlTextReader.XmlResolver = null;
+                    while (xmlTextReader.Read())
+                    {
+                        if (xmlTextReader.NodeType != XmlNodeType.Element)
+                            continue;
+                        switch (xmlTextReader.LocalName)
+                        {
+                            case XML_TAG_FOLDERPATH:
+                                dataInfo.FolderPath = xmlTextReader.ReadString();
+                                break;
+                            case XML_TAG_KEEPDELETEDFILE:
+                                dataInfo.KeepDeletedFile = bool.Parse(xmlTextReader.ReadString());
+                                break;
+                            case XML_TAG_CAPACITY:
+                                dataInfo.Capacity = bool.Parse(xmlTextReader.ReadString());
+                                break;
+                            case XML_TAG_CAPACITYSIZE:
+                                dataInfo.CapacitySize = int.Parse(xmlTextReader.ReadString());
+                                break;
+                        }
+                    }
+                    return dataInfo;
+                }
+                catch (Exception ex)
+                {
+                    logger.Error("EnvironmentData GetRecycleBinSettings(): ex.Message:" + ex.Message);
                     return null;
                 }
-
-                RecycleBinValue dataInfo = new RecycleBinValue();
-                xmlTextReader = new XmlTextReader(sRecycleBinSettingsFile);
-                xmlTextReader.DtdProcessing = DtdProcessing.Prohibit;
-                xmlTextReader.XmlResolver = null;
-                while (xmlTextReader.Read())
+                finally
                 {
-                    if (xmlTextReader.NodeType != XmlNodeType.Element)
-                        continue;
-                    switch (xmlTextReader.LocalName)
+                    if (xmlTextReader != null)
+                        xmlTextReader.Close();
+                    if (CommonMethods.CheckFileExist(sRecycleBinSettingsFile))
                     {
-                        case XML_TAG_FOLDERPATH:
-                            dataInfo.FolderPath = xmlTextReader.ReadString();
-                            break;
-                        case XML_TAG_KEEPDELETEDFILE:
-                            dataInfo.KeepDeletedFile = bool.Parse(xmlTextReader.ReadString());
-                            break;
-                        case XML_TAG_CAPACITY:
-                            dataInfo.Capacity = bool.Parse(xmlTextReader.ReadString());
-                            break;
-                        case XML_TAG_CAPACITYSIZE:
-                            dataInfo.CapacitySize = int.Parse(xmlTextReader.ReadString());
-                            break;
-                    }
-                }
-                return dataInfo;
-            }
-            catch (Exception ex)
-            {
-                logger.Error("EnvironmentData GetRecycleBinSettings(): ex.Message:" + ex.Message);
-                return null;
-            }
-            finally
-            {
-                if (xmlTextReader != null)
-                    xmlTextReader.Close();
-                if (CommonMethods.CheckFileExist(sRecycleBinSettingsFile))
-                {
-                    if (encryptFile.EncryptDataFile(sRecycleBinSettingsFile, sEncRecycleBinSettingsFile))
-                    {
-                        File.Delete(sRecycleBinSettingsFile);
+                        if (encryptFile.EncryptDataFile(sRecycleBinSettingsFile, sEncRecycleBinSettingsFile))
+                        {
+                            File.Delete(sRecycleBinSettingsFile);
+                        }
                     }
                 }
             }
