@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SELLELOR.Applications.CommunicationSettings.GUI;
@@ -36,7 +37,7 @@ namespace SELLELOR.Tests
         /// Answers the next modal dialog (an InputDlg, a message box, a settings dialog) as the
         /// user would, while the code that opened it waits in ShowDialog.
         /// </summary>
-        internal static void OnNextDialog(Action<Form> answer)
+        internal static Timer OnNextDialog(Action<Form> answer)
         {
             List<Form> before = new List<Form>();
             foreach (Form form in System.Windows.Forms.Application.OpenForms)
@@ -56,6 +57,7 @@ namespace SELLELOR.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
         bool stayedOpen;
@@ -195,6 +197,7 @@ namespace SELLELOR.Tests
             string holding = Install.NewFolder("holding");
             Directory.CreateDirectory(Path.Combine(holding, "sub"));
             File.WriteAllText(Path.Combine(holding, "old.pdf"), "held");
+            File.WriteAllText(Path.Combine(holding, "sub", "older.pdf"), "held");
             Install.WatchFolder(1, watched, 1);
             Assert.True(new DistributionSettings().AddDistributionSettings(
                 Install.Rule(1, DistributionSettingsValue.ConditionType.Extension, "txt", Install.NewFolder("destination"))));
@@ -226,12 +229,23 @@ namespace SELLELOR.Tests
                 run.DeleteValue(System.Windows.Forms.Application.ProductName);
             }
 
+            // Enter in a text box, which the box hands to its form, confirms the dialog as OK
+            // does; it does not ask to purge.
+            dialog = Open(new OptionSettingsDlg());
+            Timer purge = OnNextDialog(message => message.DialogResult = DialogResult.Cancel);
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Find<TextBox>(dialog, "textBox_ErrorFolder"), new object[] { Keys.Enter });
+            purge.Dispose();
+            Assert.True(dialog.IsDisposed);
+
             using (dialog = Open(new OptionSettingsDlg()))
             {
                 Assert.Equal(errorPath, Find<TextBox>(dialog, "textBox_ErrorFolder").Text);
                 Assert.False(Find<CheckBox>(dialog, "checkBox_keepDeleted").Checked);
-                OnNextDialog(message => message.DialogResult = DialogResult.OK);
+                Timer failed = null;
+                OnNextDialog(message => { failed = OnNextDialog(failure => failure.DialogResult = DialogResult.OK); message.DialogResult = DialogResult.OK; });
                 Find<Button>(dialog, "button_removeFile").PerformClick();
+                failed.Dispose();
             }
             Assert.Empty(Directory.GetFileSystemEntries(holding));
 
