@@ -1,12 +1,12 @@
 // The HyPAS side of the device stand-in (see Program.cs); not part of the product. It stands in
-// for the sellelor_settings SOAP service an office device serves to HPSoapController (015) at
+// for the sellelor_settings SOAP service an office device serves to HPSoapController at
 // http://127.0.0.1:8080/ws/sellelor_settings, with the controller's binding (SOAP 1.2 with
-// WS-Addressing 1.0, UTF-8 text) and the proxy contract and types of 009.
+// WS-Addressing 1.0, UTF-8 text) and the proxy contract and types of SellelorServiceController.
 // - get_service_information gives a new challenge; login_system takes the device's user with the
-//   password encrypted as HPSoapController does it (018, with that challenge) and gives a token.
-// - The workflow calls need that token in the WS-Security header (WsseSecurity, 015).
+//   password encrypted as HPSoapController does it (SellelorPasswordEncrypt, with that challenge) and gives a token.
+// - The workflow calls need that token in the WS-Security header (WsseSecurity).
 // - It keeps the workflows it is sent in memory, up to Capacity; workflow and SMB passwords come
-//   encrypted (018, no user name) and are kept decrypted; detail, update and delete check the
+//   encrypted (SellelorPasswordEncrypt, no user name) and are kept decrypted; detail, update and delete check the
 //   workflow password. Lists go out in pages of the requested number through an enumeration that
 //   is ready a moment after it is created.
 using System;
@@ -297,7 +297,7 @@ namespace DeviceStandIn
             workflows[id] = workflow;
         }
 
-        /// <summary>The reverse of 018's getPasswordString(password): 3DES-ECB with the key of no user name.</summary>
+        /// <summary>The reverse of SellelorPasswordEncrypt's getPasswordString(password): 3DES-ECB with the key of no user name.</summary>
         static string Decrypt(string encrypted)
         {
             if (string.IsNullOrEmpty(encrypted))

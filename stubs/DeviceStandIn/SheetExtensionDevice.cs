@@ -1,17 +1,17 @@
 // Stands in for a Sheet Extension device: an office multifunction device whose operation panel runs
-// scan workflows, as SESoapController (part 015) talks to it. It serves, on
+// scan workflows, as SESoapController talks to it. It serves, on
 // http://127.0.0.1:9090/ws/bravalia/security/authentication_authorization with the controller's
 // binding (SOAP 1.2, WS-Addressing 1.0), the authentication, panel setting and device setting
 // operations the controller calls there, told apart by their WS-Addressing Action.
 // - Log in: the user and password it was started with, the password encrypted as the controller
-//   encrypts it (part 018). An unknown user gets INVALID_USERID_ERROR, a wrong password
+//   encrypts it (SellelorPasswordEncrypt). An unknown user gets INVALID_USERID_ERROR, a wrong password
 //   INVALID_PASSWORD_ERROR. LockOutAfter wrong passwords in a row lock the account: every later
 //   log-in gets ACCOUNT_LOCKOUT_ERROR for as long as the device runs. The right password of a
 //   user whose password has expired or is against the password policy (the state it was started
 //   with) gets PASSWORD_EXPIRED_ERROR or PASSWORD_POLICY_ERROR.
 // - Panel and device calls need a logged-in user (ACCESS_ERROR otherwise); a WS-Security header,
 //   when sent, must hold a token this device gave out.
-// - Panel messages as MessageInspector (part 023) protects them: add, update and delete requests
+// - Panel messages as MessageInspector protects them: add, update and delete requests
 //   come encrypted (refused with a fault otherwise), the replies of detail and search go
 //   encrypted with the chain id the request carries. The requests are keyed with the chain id this
 //   device hands out.
@@ -162,7 +162,7 @@ namespace DeviceStandIn
             return new Auth.get_user_informationResponse1(response);
         }
 
-        /// <summary>The controller's login password: 018's 3DES (ECB) under a key made from the user name.</summary>
+        /// <summary>The controller's login password: SellelorPasswordEncrypt's 3DES (ECB) under a key made from the user name.</summary>
         static string DecryptPassword(string userid, string sent)
         {
             if (string.IsNullOrEmpty(sent))
@@ -439,7 +439,7 @@ namespace DeviceStandIn
             return entry;
         }
 
-        /// <summary>On the panel endpoint, undoes and does what MessageInspector (part 023) does on the controller's side.</summary>
+        /// <summary>On the panel endpoint, undoes and does what MessageInspector does on the controller's side.</summary>
         sealed class Inspector : IDispatchMessageInspector, IEndpointBehavior
         {
             static readonly string[] EncryptedRequests = { "add_workflow_information", "update_workflow_information", "delete_workflow_information" };

@@ -9,7 +9,7 @@ using Xunit;
 namespace SELLELOR.Tests
 {
     /// <summary>
-    /// Job L1: DataConverter (008) fits a list of workflows to a target model, by the limits that
+    /// Job L1: DataConverter fits a list of workflows to a target model, by the limits that
     /// conf\Devices.xml gives the model (SE-TEST: 10 workflows, 10 controls, 20 items of up to 32
     /// characters, passwords of up to 16).
     /// </summary>

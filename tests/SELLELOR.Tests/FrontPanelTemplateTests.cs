@@ -14,7 +14,7 @@ using Xunit;
 namespace SELLELOR.Tests
 {
     /// <summary>
-    /// Jobs G6 and G7: the front-panel workflows dialog (011) as MainList opens it for a device,
+    /// Jobs G6 and G7: the front-panel workflows dialog as MainList opens it for a device,
     /// against the device stand-in. Its buttons are clicked; its message boxes, control and item
     /// dialogs are answered from a timer while they are shown.
     /// </summary>

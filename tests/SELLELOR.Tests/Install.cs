@@ -13,7 +13,7 @@ namespace SELLELOR.Tests
 {
     /// <summary>
     /// The test output directory is an install directory: SELLELOR.exe, the library and Data\.
-    /// Stores are written through the 001 classes, as the desktop app writes them.
+    /// Stores are written through the EnvironmentData classes, as the desktop app writes them.
     /// </summary>
     static class Install
     {

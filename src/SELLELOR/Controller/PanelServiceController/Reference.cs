@@ -1,5 +1,5 @@
 // Written from the fields and values SESoapController uses (there is no WSDL), in the form svcutil
-// gives the device_setting proxy (002): XmlSerializer bodies, unwrapped message contracts, strings
+// gives the device_setting proxy: XmlSerializer bodies, unwrapped message contracts, strings
 // for the device's enumerations.
 namespace SELLELOR.Controller.PanelServiceController {
     

@@ -6,7 +6,7 @@ namespace SELLELOR.Controller.SoapController
         DefaultAdmin, 
         Admin, 
         User, 
-        // The name FrontPanelTemplateDlg (011) uses:
+        // The name FrontPanelTemplateDlg uses:
         USER = User,
     }
 
@@ -18,7 +18,7 @@ namespace SELLELOR.Controller.SoapController
         LOCAL,
         NETWORK,
         OFF,
-        // The names FrontPanelTemplateDlg (011) and DataConverter (008) use: the user a workflow
+        // The names FrontPanelTemplateDlg and DataConverter use: the user a workflow
         // is made by is a network or local user, or none is needed.
         INSUFFICIENT_ECOSYSUSER = NETWORK, INSUFFICIENT_LOCALUSER = LOCAL, SUCCEED = OFF, NOT_USE = OFF,
     }

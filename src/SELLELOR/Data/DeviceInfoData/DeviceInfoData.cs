@@ -652,8 +652,8 @@ namespace SELLELOR.Data.DeviceInfoData
 
             /// <summary>
             /// Stored by the first name of each value; FM11T_OR_LATER is the Sheet Extension
-            /// controller's name for SE, the others those of FrontPanelTemplateDlg (011) and
-            /// DataConverter (008). MIFARE and Z2 name devices this suite does not reach.
+            /// controller's name for SE, the others those of FrontPanelTemplateDlg and
+            /// DataConverter. MIFARE and Z2 name devices this suite does not reach.
             /// </summary>
             public enum SUPPORT_TYPE
             {

@@ -55,7 +55,7 @@ namespace SELLELOR.Data.SupportModels
             HP,
             SE,
             Other,
-            // The names DataConverter (008) uses
+            // The names DataConverter uses
             MEP = HP, MIP_USER = SE
         };
         #endregion

@@ -18,7 +18,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			NotSet, 
 			None, 
 			Published, 
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			USER = Published, COMMON = None, NOPPOSITE = NotSet, PUBLIC = Published, PRIVATE = None, RESTRICTED = None,
 		}
 		
@@ -31,7 +31,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
             ScanResolution,
             FileFormat,
             FileSeparation,
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			COLORMODE = ColorSelection, RESOLUTION = ScanResolution, FILETYPE = FileFormat, JPEGQUARLITY = OriginalImage,
 			FILESEPARATION = FileSeparation, SCANSETTING = ContinuousScan,
 			ColorModeSetting = ColorSelection, ResolutionSetting = ScanResolution, FileTypeSetting = FileFormat,
@@ -46,7 +46,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			EnterComment, 
 			EnterNumber, 
 			SettingDataAndTime, 
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			// in the order of ControlDlg.type: item list, comment, number, date
 			USER = ItemSelection, DEPARTMENT = EnterComment, PROJECT = EnterNumber, COST_CENTER = SettingDataAndTime, OTHERS = NotSet,
 			CabinetAll = ItemSelection, CabinetNumber = EnterComment, CabinetName = EnterNumber, List = SettingDataAndTime,
@@ -57,7 +57,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			NotSet, 
 			On, 
 			Off, 
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			ON = On, OFF = Off,
 		}
 		
@@ -70,7 +70,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			Auto, 
 			AutoBlackAndWhite, 
 			AutoGrayScale, 
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			BLACK_AND_WHITE = BlackAndWhite, COLOR = FullColor, GRAYSCALE = GrayScale, COLOR_DETECT = Auto, COLOR_GRAYSCALE = FullColor,
 			Monochrome = BlackAndWhite, Color = FullColor, Grayscale = GrayScale,
 			AutoColor = Auto, AutoMonochrome = AutoBlackAndWhite, AutoGrayscale = AutoGrayScale,
@@ -83,7 +83,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			TEXT_AND_PHOTO, 
 			PHOTO, 
 			FOR_OCR, 
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			High = TEXT, Mid = TEXT_AND_PHOTO, Standard = TEXT_AND_PHOTO, Low = PHOTO, NO_NEED = FOR_OCR, NoCompression = FOR_OCR,
 			NOPPOSITE = NotSet, BOX_SHAPED = NotSet, AUTO_SIZE = NotSet,
 		}
@@ -96,7 +96,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			PDF, 
 			JPEG, 
 			HIGHCOMPRESSEDPDF, 
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			COMPACT_PDF = HIGHCOMPRESSEDPDF, PDFa2b = HIGHCOMPRESSEDPDF, HIGH_COMPRESSION_PDF = HIGHCOMPRESSEDPDF, NOPPOSITE = NotSet,
 		}
 		
@@ -108,7 +108,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			POSITIVE_3, 
 			POSITIVE_4, 
 			POSITIVE_5, 
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			// from the highest quality (5) down
 			Highest = POSITIVE_5, High3 = POSITIVE_4, High2 = POSITIVE_3, Smaller = POSITIVE_1,
 			High = POSITIVE_5, Standard = POSITIVE_4, Low = POSITIVE_3, LowLow = POSITIVE_2, LowLowLow = POSITIVE_1,
@@ -120,7 +120,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			NotSet,
 			Free,
 			Password,
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			NOPASSWORD_NEED = Free, PASSWORD_NEED = Password,
 		}
 		
@@ -129,7 +129,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			NotSet, 
 			Local, 
 			Network, 
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			LOCALUSER = Local, ECOSYSUSER = Network, ADMINISTRATOR = NotSet,
 		}
 		
@@ -139,7 +139,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			Low_Quality, 
 			Middle_Quality, 
 			High_Quality,
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			NORMAL = Low_Quality, HIGH = Middle_Quality, HIGH1 = High_Quality, NOPPOSITE = NotSet,
 		}
 
@@ -156,7 +156,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			Resolution300X300, 
 			Resolution400X400, 
 			Resolution600X600, 
-			// The names FrontPanelTemplateDlg (011) and DataConverter (008) use for these values:
+			// The names FrontPanelTemplateDlg and DataConverter use for these values:
 			MIKAN = Resolution200X400, Dpi300 = Resolution300X300, Dpi400 = Resolution400X400, Dpi600 = Resolution600X600,
 			Dpi200 = Resolution200X200, Dpi100 = Resolution200X100, Dpi1200 = Resolution200X400, NOPPOSITE = NotSet,
 		}
