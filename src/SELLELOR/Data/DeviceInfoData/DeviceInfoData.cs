@@ -147,30 +147,29 @@ namespace SELLELOR.Data.DeviceInfoData
             logger.Debug("DeviceInfoData GetDeviceInfoList(): starting GetDeviceInfoList");
             lock (lockObject)
             {
+                if (!encryptFile.DecryptDataFile(sEncFileName, sFileName))
+                {
+					logger.Debug("DeviceInfoData AddDeviceInfo(): failed DecryptDataFile():");
+                    return null;
+                }
 
-            if (!encryptFile.DecryptDataFile(sEncFileName, sFileName))
-            {
-				logger.Debug("DeviceInfoData AddDeviceInfo(): failed DecryptDataFile():");
-                return null;
-            }
+                if (!CheckFileExist(sFileName))
+                {
+					logger.Debug("DeviceInfoData GetDeviceInfoList(): file is not existing:" + sFileName);
+                    return null;
+                }
 
-            if (!CheckFileExist(sFileName))
-            {
-				logger.Debug("DeviceInfoData GetDeviceInfoList(): file is not existing:" + sFileName);
-                return null;
-            }
+                List<DeviceSettingsValue> deviceInfoList = GetDeviceInfoListFromFile(sFileName);
 
-            List<DeviceSettingsValue> deviceInfoList = GetDeviceInfoListFromFile(sFileName);
+                // The plain file is re-encrypted and removed before returning, as in the locked
+                // methods.
+                if (CheckFileExist(sFileName))
+                {
+                    if (encryptFile.EncryptDataFile(sFileName, sEncFileName))
+                        File.Delete(sFileName);
+                }
 
-            // The plain file is re-encrypted and removed before returning, as in the locked
-            // methods.
-            if (CheckFileExist(sFileName))
-            {
-                if (encryptFile.EncryptDataFile(sFileName, sEncFileName))
-                    File.Delete(sFileName);
-            }
-
-            return deviceInfoList;
+                return deviceInfoList;
             }
         }
 

@@ -188,29 +188,31 @@ namespace SELLELOR.Data.EnvironmentData
         {
             logger.Debug("EnvironmentData GetDistributionSettingsList(): starting GetDistributionSettingsList");
             lock (lockObject)
-            try
             {
-                if (!encryptFile.DecryptDataFile(sEncDistributionFile, sDistributionFile))
+                try
                 {
-                    logger.Error("EnvironmentData GetDistributionSettingsList(): failed DecryptDataFile():");
-                    return null;
-                }
-
-                if (!CommonMethods.CheckFileExist(sDistributionFile))
-                {
-                    logger.Debug("EnvironmentData GetDistributionSettingsList(): file is not existing:" + sDistributionFile);
-                    return null;
-                }
-
-                return GetDistributionSettingsFromFile(sDistributionFile);
-            }
-            finally
-            {
-                if (CommonMethods.CheckFileExist(sDistributionFile))
-                {
-                    if (encryptFile.EncryptDataFile(sDistributionFile, sEncDistributionFile))
+                    if (!encryptFile.DecryptDataFile(sEncDistributionFile, sDistributionFile))
                     {
-                        File.Delete(sDistributionFile);
+                        logger.Error("EnvironmentData GetDistributionSettingsList(): failed DecryptDataFile():");
+                        return null;
+                    }
+
+                    if (!CommonMethods.CheckFileExist(sDistributionFile))
+                    {
+                        logger.Debug("EnvironmentData GetDistributionSettingsList(): file is not existing:" + sDistributionFile);
+                        return null;
+                    }
+
+                    return GetDistributionSettingsFromFile(sDistributionFile);
+                }
+                finally
+                {
+                    if (CommonMethods.CheckFileExist(sDistributionFile))
+                    {
+                        if (encryptFile.EncryptDataFile(sDistributionFile, sEncDistributionFile))
+                        {
+                            File.Delete(sDistributionFile);
+                        }
                     }
                 }
             }

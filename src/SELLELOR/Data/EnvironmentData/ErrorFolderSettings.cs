@@ -41,7 +41,7 @@ namespace SELLELOR.Data.EnvironmentData
             logger.Debug("EnvironmentData SetErrorFolderSettings(): starting SetErrorFolderSettings");
             lock (lockObject)
             {
-            try
+                try
                 {
                     logger.Debug("EnvironmentData SetErrorFolderSettings(): lock object");
                     // A failed decrypt is only logged, so a first save still creates the file.
@@ -66,23 +66,23 @@ namespace SELLELOR.Data.EnvironmentData
                         return false;
                     }
                 }
-            catch (Exception ex)
-            {
-                logger.Error("EnvironmentData SetErrorFolderSettings(): ex.Message:" + ex.Message);
-                return false;
-            }
-            finally
-            {
-                // This finally runs inside the lock, so no other call can encrypt or delete
-                // the plain file while this one still holds it.
-                if (CommonMethods.CheckFileExist(sErrorFolderFile))
+                catch (Exception ex)
                 {
-                    if (encryptFile.EncryptDataFile(sErrorFolderFile, sEncErrorFolderFile))
+                    logger.Error("EnvironmentData SetErrorFolderSettings(): ex.Message:" + ex.Message);
+                    return false;
+                }
+                finally
+                {
+                    // This finally runs inside the lock, so no other call can encrypt or delete
+                    // the plain file while this one still holds it.
+                    if (CommonMethods.CheckFileExist(sErrorFolderFile))
                     {
-                        File.Delete(sErrorFolderFile);
+                        if (encryptFile.EncryptDataFile(sErrorFolderFile, sEncErrorFolderFile))
+                        {
+                            File.Delete(sErrorFolderFile);
+                        }
                     }
                 }
-            }
             }
             logger.Debug("EnvironmentData SetErrorFolderSettings(): unlock object");
             return true;

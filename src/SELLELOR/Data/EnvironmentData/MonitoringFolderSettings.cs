@@ -95,8 +95,8 @@ namespace SELLELOR.Data.EnvironmentData
 
             lock (lockObject)
             {
-            try
-            {
+                try
+                {
                     logger.Debug("EnvironmentData AddMonitoringFolder(): lock object");
 
                     // A failed decrypt returns only when the encrypted file exists, so adding still
@@ -146,24 +146,24 @@ namespace SELLELOR.Data.EnvironmentData
                         logger.Debug("EnvironmentData AddMonitoringFolder(): failed AddMonitoringFolderSettingsToFile()");
                         return false;
                     }
-            }
-            catch (Exception ex)
-            {
-                logger.Error("EnvironmentData AddMonitoringFolder(): ex.Message:" + ex.Message);
-                return false;
-            }
-            finally
-            {
-                // Runs on every exit, including the duplicate return and exceptions; the plain
-                // file is deleted only after encryption succeeds, so it is never lost.
-                if (CommonMethods.CheckFileExist(sMonitoringFolderFile))
+                }
+                catch (Exception ex)
                 {
-                    if (encryptFile.EncryptDataFile(sMonitoringFolderFile, sEncMonitoringFolderFile))
+                    logger.Error("EnvironmentData AddMonitoringFolder(): ex.Message:" + ex.Message);
+                    return false;
+                }
+                finally
+                {
+                    // Runs on every exit, including the duplicate return and exceptions; the plain
+                    // file is deleted only after encryption succeeds, so it is never lost.
+                    if (CommonMethods.CheckFileExist(sMonitoringFolderFile))
                     {
-                        File.Delete(sMonitoringFolderFile);
+                        if (encryptFile.EncryptDataFile(sMonitoringFolderFile, sEncMonitoringFolderFile))
+                        {
+                            File.Delete(sMonitoringFolderFile);
+                        }
                     }
                 }
-            }
             }
             logger.Debug("EnvironmentData AddMonitoringFolder(): unlock object");
             return true;
@@ -179,36 +179,36 @@ namespace SELLELOR.Data.EnvironmentData
             // middle of rewriting the files.
             lock (lockObject)
             {
-            try
-            {
-                logger.Debug("EnvironmentData GetMonitoringFolderList(): starting GetMonitoringFolderList");
-
-                if (!encryptFile.DecryptDataFile(sEncMonitoringFolderFile, sMonitoringFolderFile))
+                try
                 {
-                    logger.Error("EnvironmentData AddMonitoringFolder(): failed DecryptDataFile():");
-                    // Returns null, not an empty list, when the file cannot be decrypted, is
-                    // missing, or cannot be parsed; callers must check for null.
-                    return null;
-                }
+                    logger.Debug("EnvironmentData GetMonitoringFolderList(): starting GetMonitoringFolderList");
 
-                if (!CommonMethods.CheckFileExist(sMonitoringFolderFile))
-                {
-                    logger.Debug("EnvironmentData GetMonitoringFolderList(): file is not existing:" + sMonitoringFolderFile);
-                    return null;
-                }
-
-                return GetMonitoringFolderSettingsFromFile(sMonitoringFolderFile);
-            }
-            finally
-            {
-                if (CommonMethods.CheckFileExist(sMonitoringFolderFile))
-                {
-                    if (encryptFile.EncryptDataFile(sMonitoringFolderFile, sEncMonitoringFolderFile))
+                    if (!encryptFile.DecryptDataFile(sEncMonitoringFolderFile, sMonitoringFolderFile))
                     {
-                        File.Delete(sMonitoringFolderFile);
+                        logger.Error("EnvironmentData AddMonitoringFolder(): failed DecryptDataFile():");
+                        // Returns null, not an empty list, when the file cannot be decrypted, is
+                        // missing, or cannot be parsed; callers must check for null.
+                        return null;
+                    }
+
+                    if (!CommonMethods.CheckFileExist(sMonitoringFolderFile))
+                    {
+                        logger.Debug("EnvironmentData GetMonitoringFolderList(): file is not existing:" + sMonitoringFolderFile);
+                        return null;
+                    }
+
+                    return GetMonitoringFolderSettingsFromFile(sMonitoringFolderFile);
+                }
+                finally
+                {
+                    if (CommonMethods.CheckFileExist(sMonitoringFolderFile))
+                    {
+                        if (encryptFile.EncryptDataFile(sMonitoringFolderFile, sEncMonitoringFolderFile))
+                        {
+                            File.Delete(sMonitoringFolderFile);
+                        }
                     }
                 }
-            }
             }
         }
 
@@ -377,8 +377,8 @@ namespace SELLELOR.Data.EnvironmentData
 
             lock (lockObject)
             {
-            try
-            {
+                try
+                {
                     logger.Debug("EnvironmentData DeleteAllMonitoringFolder(): lock object");
 
                     if (!encryptFile.DecryptDataFile(sEncMonitoringFolderFile, sMonitoringFolderFile))
@@ -401,19 +401,19 @@ namespace SELLELOR.Data.EnvironmentData
                         logger.Debug("EnvironmentData DeleteAllMonitoringFolder(): failed AddMonitoringFolderSettingsToFile()");
                         return false;
                     }
-                logger.Debug("EnvironmentData DeleteAllMonitoringFolder(): unlock object");
-                return true;
-            }
-            finally
-            {
-                if (CommonMethods.CheckFileExist(sMonitoringFolderFile))
+                    logger.Debug("EnvironmentData DeleteAllMonitoringFolder(): unlock object");
+                    return true;
+                }
+                finally
                 {
-                    if (encryptFile.EncryptDataFile(sMonitoringFolderFile, sEncMonitoringFolderFile))
+                    if (CommonMethods.CheckFileExist(sMonitoringFolderFile))
                     {
-                        File.Delete(sMonitoringFolderFile);
+                        if (encryptFile.EncryptDataFile(sMonitoringFolderFile, sEncMonitoringFolderFile))
+                        {
+                            File.Delete(sMonitoringFolderFile);
+                        }
                     }
                 }
-            }
             }
         }
 

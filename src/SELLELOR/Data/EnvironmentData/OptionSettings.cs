@@ -57,7 +57,7 @@ namespace SELLELOR.Data.EnvironmentData
 
             lock (lockObject)
             {
-            try
+                try
                 {
                     logger.Debug("EnvironmentData SetOptionSettings(): lock object");
 
@@ -87,22 +87,22 @@ namespace SELLELOR.Data.EnvironmentData
                         return false;
                     }
                 }
-            catch (Exception ex)
-            {
-                logger.Error("EnvironmentData SetOptionSettings(): ex.Message:" + ex.Message);
-                return false;
-            }
-            finally
-            {
-                // Runs on every exit; the plain file is removed only after encryption succeeds.
-                if (CommonMethods.CheckFileExist(sOptionSettingsFile))
+                catch (Exception ex)
                 {
-                    if (encryptFile.EncryptDataFile(sOptionSettingsFile, sEncOptionSettingsFile))
+                    logger.Error("EnvironmentData SetOptionSettings(): ex.Message:" + ex.Message);
+                    return false;
+                }
+                finally
+                {
+                    // Runs on every exit; the plain file is removed only after encryption succeeds.
+                    if (CommonMethods.CheckFileExist(sOptionSettingsFile))
                     {
-                        File.Delete(sOptionSettingsFile);
+                        if (encryptFile.EncryptDataFile(sOptionSettingsFile, sEncOptionSettingsFile))
+                        {
+                            File.Delete(sOptionSettingsFile);
+                        }
                     }
                 }
-            }
             }
             logger.Debug("EnvironmentData SetOptionSettings(): unlock object");
             return true;
@@ -119,35 +119,35 @@ namespace SELLELOR.Data.EnvironmentData
             // The shared lock keeps this read from overlapping a save in progress.
             lock (lockObject)
             {
-            try
-            {
-                if (!encryptFile.DecryptDataFile(sEncOptionSettingsFile, sOptionSettingsFile))
+                try
                 {
-                    logger.Error("EnvironmentData GetOptionSettings(): failed DecryptDataFile():");
-                    // Null means the file could not be decrypted, was missing or could not be
-                    // parsed; callers must tell this apart from a default value.
-                    return null;
-                }
-
-                if (!CommonMethods.CheckFileExist(sOptionSettingsFile))
-                {
-                    logger.Debug("EnvironmentData GetOptionSettings(): file is not existing:" + sOptionSettingsFile);
-                    return null;
-                }
-
-                return GetOptionSettingsFromFile(sOptionSettingsFile);
-            }
-            finally
-            {
-                if (CommonMethods.CheckFileExist(sOptionSettingsFile))
-                {
-                    if (encryptFile.EncryptDataFile(sOptionSettingsFile, sEncOptionSettingsFile))
+                    if (!encryptFile.DecryptDataFile(sEncOptionSettingsFile, sOptionSettingsFile))
                     {
-                        File.Delete(sOptionSettingsFile);
+                        logger.Error("EnvironmentData GetOptionSettings(): failed DecryptDataFile():");
+                        // Null means the file could not be decrypted, was missing or could not be
+                        // parsed; callers must tell this apart from a default value.
+                        return null;
                     }
-                }
 
-            }
+                    if (!CommonMethods.CheckFileExist(sOptionSettingsFile))
+                    {
+                        logger.Debug("EnvironmentData GetOptionSettings(): file is not existing:" + sOptionSettingsFile);
+                        return null;
+                    }
+
+                    return GetOptionSettingsFromFile(sOptionSettingsFile);
+                }
+                finally
+                {
+                    if (CommonMethods.CheckFileExist(sOptionSettingsFile))
+                    {
+                        if (encryptFile.EncryptDataFile(sOptionSettingsFile, sEncOptionSettingsFile))
+                        {
+                            File.Delete(sOptionSettingsFile);
+                        }
+                    }
+
+                }
             }
         }
 
