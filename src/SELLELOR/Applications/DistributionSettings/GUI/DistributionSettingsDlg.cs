@@ -294,7 +294,7 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
             State state = new State();
             // Join blocks until the worker has written state.Result, so the value is complete when
             // it is read below.
-            t.Start((object)state);
+            t.Start(state);
             t.Join();
 
             CultureInfo Culture = state.Result;
@@ -635,11 +635,11 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
                             }
                         }
                         //update information
-                        m_hashFileName.Remove((object)iDis.ToString());
-                        m_hashUserName.Remove((object)iDis.ToString());
-                        m_hashPassword.Remove((object)iDis.ToString());
-                        m_hashOutputconditionList.Remove((object)iDis.ToString());
-                        m_UserDefined.Remove((object)iDis.ToString());
+                        m_hashFileName.Remove(iDis.ToString());
+                        m_hashUserName.Remove(iDis.ToString());
+                        m_hashPassword.Remove(iDis.ToString());
+                        m_hashOutputconditionList.Remove(iDis.ToString());
+                        m_UserDefined.Remove(iDis.ToString());
                     }
                     else
                     {
