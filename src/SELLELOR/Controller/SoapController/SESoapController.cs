@@ -1769,7 +1769,7 @@ namespace SELLELOR.Controller.SoapController{
                 if (jobName.StartsWith("@SET@")) 
                 {
                     StringBuilder strBuilder = new StringBuilder(jobName);
-                    strBuilder.Remove(0, 5);
+                    strBuilder.Remove(0, nSheetExtHeaderLen);
                     commonSetting.sFileName = strBuilder.ToString();
                 }
                 else
