@@ -357,7 +357,6 @@ namespace SELLELOR.Controller.SendFileController
 								sScanResult = metaForInfoFile.ScanResult;
 
 								sMetaEndFileName = file.Name;
-								String sCompare = Path.GetFileNameWithoutExtension(file.FullName);
 								sHeadString = Path.GetFileNameWithoutExtension(file.FullName);
 							}
 						}

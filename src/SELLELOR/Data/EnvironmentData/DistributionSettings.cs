@@ -632,9 +632,8 @@ namespace SELLELOR.Data.EnvironmentData
                     writer.WriteElementString(XML_TAG_ATTACHEDINFOFILE, data.AttachInfoFile.ToString());
                     writer.WriteElementString(XML_TAG_DELETEFILE, data.DeleteFile.ToString());
                     writer.WriteElementString(XML_TAG_OEVERWRITE, data.OverWrite.ToString());
-                    foreach (DistributionSettingsValue.InputCondition condition in data.InputConditionList)
+                    foreach (DistributionSettingsValue.InputCondition value in data.InputConditionList)
                     {
-                        DistributionSettingsValue.InputCondition value = condition;
                         writer.WriteStartElement(XML_TAG_INPUTCONDITION);
                         writer.WriteElementString(XML_TAG_CONDITIONTYPE, CommonMethods.StoredName(value.conditionType));
                         // Date conditions keep their window in the date tags and an empty value.
