@@ -216,6 +216,15 @@ namespace SELLELOR.Tests
             Find<Button>(dialog, "button_OK").PerformClick();
             Assert.True(dialog.IsDisposed);
 
+            // Enter in a text box, which the box hands to its form, confirms the dialog as OK
+            // does; it does not ask to purge.
+            dialog = Open(new OptionSettingsDlg());
+            Timer purge = OnNextDialog(message => message.DialogResult = DialogResult.Cancel);
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Find<TextBox>(dialog, "textBox_ErrorFolder"), new object[] { Keys.Enter });
+            purge.Dispose();
+            Assert.True(dialog.IsDisposed);
+
             Assert.True(new OptionSettings().GetOptionSettings().Regident);
             Assert.Equal(errorPath, new ErrorFolderSettings().GetErrorFolderSettings().ErrorFolderPath);
             RecycleBinValue bin = new RecycleBinSettings().GetRecycleBinSettings();
@@ -228,15 +237,6 @@ namespace SELLELOR.Tests
                 Assert.Equal(System.Windows.Forms.Application.ExecutablePath, run.GetValue(System.Windows.Forms.Application.ProductName));
                 run.DeleteValue(System.Windows.Forms.Application.ProductName);
             }
-
-            // Enter in a text box, which the box hands to its form, confirms the dialog as OK
-            // does; it does not ask to purge.
-            dialog = Open(new OptionSettingsDlg());
-            Timer purge = OnNextDialog(message => message.DialogResult = DialogResult.Cancel);
-            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(Find<TextBox>(dialog, "textBox_ErrorFolder"), new object[] { Keys.Enter });
-            purge.Dispose();
-            Assert.True(dialog.IsDisposed);
 
             using (dialog = Open(new OptionSettingsDlg()))
             {
