@@ -325,8 +325,15 @@ namespace SELLELOR.Tests
                     client.SetWorkflowData(Other("Scan " + i));
                 TabControl tabs = New();
                 Destination("One too many");
-                tabs.SelectedIndex = 1;
+                // A Sheet Extension workflow needs a control: the error shows on the controls tab.
+                Click(dlg, "button_ApplyToList");
+                Assert.Equal(1, tabs.SelectedIndex);
                 AddControl(1, "Note");
+                // A second control of the same title is refused and its dialog stays open.
+                answers.Enqueue(d => { Pick(d, "comboBoxControlType", 1); Enter(d, "textBoxControlTitle", "Note"); d.BeginInvoke((Action)(() => Click(d, "buttonOK"))); });
+                answers.Enqueue(d => Click(d, "buttonCancel"));
+                Click(dlg, "buttonAddControl");
+                Assert.Equal(new[] { "Note" }, Rows(Find<DataGridView>(dlg, "dataGridView_WorkflowDataList"), 2));
                 client.SetWorkflowData(Other("Scan 9"));
                 Click(dlg, "button_ApplyToList");
                 Until(() => messages.Count == 1);

@@ -263,7 +263,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
 			if (bExist)
 			{
-				this.errorProvider1.BlinkRate = 0;
+				// Mono's ErrorProvider refuses a rate of 0 once an error is shown; NeverBlink keeps the icon still.
+				this.errorProvider1.BlinkRate = 250;
 				this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 				errorProvider1.SetError(labelControlTitle, FrontPanelTemplateDlg.resmgr.GetString("exc_list_ovewrite"));
 				// Keeps the dialog open. buttonOK carries DialogResult.OK, so without this reset a

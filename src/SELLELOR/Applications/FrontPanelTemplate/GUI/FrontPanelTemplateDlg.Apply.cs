@@ -173,7 +173,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     // check empty workflow needs to send
                     if (dataGridView_WorkflowDataList.RowCount <= 0)
                     {
-                        this.errorProvider1.BlinkRate = 0;
+                        // Mono's ErrorProvider refuses a rate of 0 once an error is shown; NeverBlink keeps the icon still.
+                        this.errorProvider1.BlinkRate = 250;
                         this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                         this.errorProvider1.SetError(labelControlList, resmgr.GetString("exc_required_item"));
                         this.tabControl_workflow.SelectedIndex = 1;
@@ -258,7 +259,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                     else
                                         otherRow.Cells[1].Selected = false;
                                 }
-                                this.errorProvider1.BlinkRate = 0;
+                                this.errorProvider1.BlinkRate = 250;
                                 this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                                 this.errorProvider1.SetError(labelSelectionList, resmgr.GetString("exc_required_item"));
                                 bErrorSettings = true;
