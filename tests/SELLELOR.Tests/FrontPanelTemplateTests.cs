@@ -333,6 +333,7 @@ namespace SELLELOR.Tests
                 answers.Enqueue(d => { Pick(d, "comboBoxControlType", 1); Enter(d, "textBoxControlTitle", "Note"); d.BeginInvoke((Action)(() => Click(d, "buttonOK"))); });
                 answers.Enqueue(d => Click(d, "buttonCancel"));
                 Click(dlg, "buttonAddControl");
+                Assert.Empty(answers);
                 Assert.Equal(new[] { "Note" }, Rows(Find<DataGridView>(dlg, "dataGridView_WorkflowDataList"), 2));
                 client.SetWorkflowData(Other("Scan 9"));
                 Click(dlg, "button_ApplyToList");

@@ -267,8 +267,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				this.errorProvider1.BlinkRate = 250;
 				this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 				errorProvider1.SetError(labelControlTitle, FrontPanelTemplateDlg.resmgr.GetString("exc_list_ovewrite"));
-				// Keeps the dialog open. buttonOK carries DialogResult.OK, so without this reset a
-				// duplicate title would still close the dialog.
+				// Keeps the dialog open; only the else branch below closes it with OK.
 				DialogResult = DialogResult.None;
 				return;
 			}
