@@ -50,11 +50,13 @@ namespace SELLELOR.Tests
         }
 
         /// <summary>Opens the dialog as MainList does; Show runs its Load, which lists the workflows.</summary>
-        FrontPanelTemplateDlg Open(string model, string user, string password = Password)
+        /// <param name="baseModel">false: a device stored with no base model name</param>
+        FrontPanelTemplateDlg Open(string model, string user, string password = Password, bool baseModel = true)
         {
             device = new DeviceSettingsValue();
             device.IPAddress = "127.0.0.1";
-            device.ModelName = device.BaseModelName = model;
+            device.ModelName = model;
+            device.BaseModelName = baseModel ? model : null;
             device.CommunicationMethod = DeviceSettingsValue.COMMUNICATION_METHOD.Http;
             DeviceSettingsValue.CommunicationSettings login = new DeviceSettingsValue.CommunicationSettings();
             login.strUserName = user;
@@ -348,11 +350,13 @@ namespace SELLELOR.Tests
                 Open("SE-TEST", User);
                 Assert.Equal(new[] { "exc_authenticate_error", "exc_authenticate_error", "exc_authenticate_error", "IDS_PASSWORD_LOCK_ERROR" }.Select(Res), messages);
             }
+            // In the expired case the device is stored with no base model name: its model's checks
+            // apply all the same.
             foreach (string[] state in new[] { new[] { "policy", "IDS_PASSWORD_POLICY_ERROR" }, new[] { "expired", "IDS_PASSWORD_EXPIRED_ERROR" } })
                 using (new Device("se", "SE-TEST", User, Password, state[0]))
                 {
                     messages.Clear();
-                    Open("SE-TEST", User);
+                    Open("SE-TEST", User, Password, state[0] == "policy");
                     Assert.Equal(new[] { Res(state[1]) }, messages);
                     Assert.True(dlg.IsDisposed);
                 }

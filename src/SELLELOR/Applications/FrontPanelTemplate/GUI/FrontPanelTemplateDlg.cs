@@ -447,13 +447,12 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             errorProvider1.RightToLeft = RightToLeftLayout;
             m_deviceSettingsValue = deviceSettingsValue;
             m_deviceDataSet = deviceDataSet;
-            models = new SupportModels(m_deviceSettingsValue.BaseModelName);
-            // SupportModels above is built from the value as it was before this fallback.
             if (m_deviceSettingsValue.BaseModelName == null)
             {
                 // When no base model name is set, the model name is used in its place.
                 m_deviceSettingsValue.BaseModelName = m_deviceSettingsValue.ModelName;
             }
+            models = new SupportModels(m_deviceSettingsValue.BaseModelName);
 
             // Two or more colons mark an IPv6 literal, which is wrapped in brackets so that a port
             // such as 8080 or 9090 can follow it as host:port. An IPv4 address or a host name has
