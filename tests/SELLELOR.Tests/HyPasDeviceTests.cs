@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Text;
 using SELLELOR.Controller.SoapController;
 using SELLELOR.Controller.SoapController.ValueObject;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
@@ -92,6 +94,40 @@ namespace SELLELOR.Tests
                 int orders = controller.SetWorkflowData(Workflow("Orders"));
                 Assert.Equal(orders, controller.SearchWorkflowByName("Orders").Single().WorkflowNumber);
                 Assert.Equal("Invoices", controller.SearchWorkflowById(invoices).WorkflowName);
+            }
+        }
+
+        /// <summary>
+        /// A refused log-in, and a device that answers with a SOAP fault that has no subcode, make
+        /// InitProc return false.
+        /// </summary>
+        [Fact]
+        public void RefusedLoginAndAFaultWithNoSubcodeFailTheInit()
+        {
+            using (new Device("hypas", Model, "Admin", "secret"))
+                Assert.False(Controller("wrong").InitProc());
+
+            HttpListener device = new HttpListener();
+            device.Prefixes.Add("http://127.0.0.1:8080/");
+            device.Start();
+            device.BeginGetContext(call =>
+            {
+                HttpListenerResponse response = device.EndGetContext(call).Response;
+                byte[] fault = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://www.w3.org/2003/05/soap-envelope\"><s:Body><s:Fault>"
+                    + "<s:Code><s:Value>s:Receiver</s:Value></s:Code><s:Reason><s:Text xml:lang=\"en\">busy</s:Text></s:Reason>"
+                    + "</s:Fault></s:Body></s:Envelope>");
+                response.StatusCode = 500;
+                response.ContentType = "application/soap+xml; charset=utf-8";
+                response.OutputStream.Write(fault, 0, fault.Length);
+                response.Close();
+            }, null);
+            try
+            {
+                Assert.False(Controller("secret").InitProc());
+            }
+            finally
+            {
+                device.Close();
             }
         }
     }

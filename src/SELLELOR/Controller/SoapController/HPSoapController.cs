@@ -149,28 +149,36 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController InitProc(): GetServiceInformation(): ex = " + ex.Message);
                 return false;
             }
-            // 2
-            authStatus = AuthenticationStatus.OFF;
-            if( deviceValue.CommunicationData.authtype == Data.DeviceInfoData.ValueObject.DeviceSettingsValue.AUTHENTICATION_TYPE.LOCAL )
-                authStatus = AuthenticationStatus.LOCAL;
-            else if( deviceValue.CommunicationData.authtype == Data.DeviceInfoData.ValueObject.DeviceSettingsValue.AUTHENTICATION_TYPE.NETWORK )
-                authStatus = AuthenticationStatus.NETWORK;
-            else
-                this.GetAuthStatus(ref authStatus);
-
-            // 3
-            if ((authStatus == AuthenticationStatus.LOCAL) || (authStatus == AuthenticationStatus.NETWORK))
+            try
             {
-                //  login process
-                UserInfo userInfo = new UserInfo();
-                userInfo.loginUserName = deviceValue.CommunicationData.strUserName;
-                if (deviceValue.CommunicationData.strPassword != null)
-                    userInfo.password = deviceValue.CommunicationData.strPassword;
-                bRet = this.Login(userInfo, authStatus, serviceInfo.sInformation);
-                if (bRet == false)
+                // 2
+                authStatus = AuthenticationStatus.OFF;
+                if( deviceValue.CommunicationData.authtype == Data.DeviceInfoData.ValueObject.DeviceSettingsValue.AUTHENTICATION_TYPE.LOCAL )
+                    authStatus = AuthenticationStatus.LOCAL;
+                else if( deviceValue.CommunicationData.authtype == Data.DeviceInfoData.ValueObject.DeviceSettingsValue.AUTHENTICATION_TYPE.NETWORK )
+                    authStatus = AuthenticationStatus.NETWORK;
+                else
+                    this.GetAuthStatus(ref authStatus);
+
+                // 3
+                if ((authStatus == AuthenticationStatus.LOCAL) || (authStatus == AuthenticationStatus.NETWORK))
                 {
-                    return false;
+                    //  login process
+                    UserInfo userInfo = new UserInfo();
+                    userInfo.loginUserName = deviceValue.CommunicationData.strUserName;
+                    if (deviceValue.CommunicationData.strPassword != null)
+                        userInfo.password = deviceValue.CommunicationData.strPassword;
+                    bRet = this.Login(userInfo, authStatus, serviceInfo.sInformation);
+                    if (bRet == false)
+                    {
+                        return false;
+                    }
                 }
+            }
+            catch (SoapControllerException ex)
+            {
+                logger.Error("HPSoapController InitProc(): ex = " + ex.Message);
+                return false;
             }
 
             return true;
@@ -221,7 +229,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController getServiceInformation(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -283,7 +291,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController getAuthStatus(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -380,7 +388,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController login(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -450,7 +458,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController logout(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -529,7 +537,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController GetUserInfomation(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -634,7 +642,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController GetWorkflowList(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -716,7 +724,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController GetWorkflowDetailData(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -792,7 +800,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController SetWorkflowData(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -875,7 +883,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController UpdateWorkflowData(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -951,7 +959,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController DeleteWorkflowData(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -1007,7 +1015,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController DeleteAllWorkflowData(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -1078,7 +1086,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController GetWorkflowCount(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -1146,7 +1154,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController SearchWorkflowByName(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }
@@ -1211,7 +1219,7 @@ namespace SELLELOR.Controller.SoapController
                 logger.Error("HPSoapController SearchWorkflowById(): Reason:  " + fex.Reason?.ToString());
 
                 SoapControllerException soapEx = new SoapControllerException(fex.Message);
-                soapEx.SubCode = fex.Code.SubCode.ToString();
+                soapEx.SubCode = fex.Code.SubCode?.ToString();
                 soapEx.Reason = fex.Reason.ToString();
                 throw soapEx;
             }

@@ -243,7 +243,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController getServiceInformation(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController getServiceInformation(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -293,7 +293,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController getAuthStatus(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController getAuthStatus(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -376,7 +376,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController login(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController login(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -434,7 +434,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController logout(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController logout(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -509,7 +509,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController GetUserInfomation(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController GetUserInfomation(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -628,7 +628,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController GetWorkflowList(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController GetWorkflowList(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -699,7 +699,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController GetWorkflowDetailData(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController GetWorkflowDetailData(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -794,7 +794,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController SetWorkflowData(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController SetWorkflowData(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -962,7 +962,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController SetWorkflowDataInHomeMenu(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController SetWorkflowDataInHomeMenu(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -1052,7 +1052,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController UpdateWorkflowData(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController UpdateWorkflowData(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -1121,7 +1121,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController DeleteWorkflowData(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController DeleteWorkflowData(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -1175,7 +1175,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController DeleteAllWorkflowData(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController DeleteAllWorkflowData(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -1237,7 +1237,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController GetWorkflowCount(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController GetWorkflowCount(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -1299,7 +1299,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController SearchWorkflowByName(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController SearchWorkflowByName(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }
@@ -1360,7 +1360,7 @@ namespace SELLELOR.Controller.SoapController{
                 logger.Error("SESoapController SearchWorkflowById(): Subcode:  " + ex.Code.SubCode);
                 logger.Error("SESoapController SearchWorkflowById(): Reason:  " + ex.Reason);
                 SELLELOR.Controller.SoapController.Exceptions.SoapControllerException e = new SELLELOR.Controller.SoapController.Exceptions.SoapControllerException(ex.Message);
-                e.SubCode = ex.Code.SubCode.ToString();
+                e.SubCode = ex.Code.SubCode?.ToString();
                 e.Reason = ex.Reason.ToString();
                 throw e;
             }

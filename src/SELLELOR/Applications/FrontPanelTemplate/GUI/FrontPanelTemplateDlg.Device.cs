@@ -111,8 +111,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             if (m_bAuthenticationMode)
             {
                 // In authentication mode a failed login is fatal. The flags set below are read by
-                // the Load handler to pick its message. The controllers report a refused user or
-                // password by a SoapControllerException rather than by false.
+                // the Load handler to pick its message. The Sheet Extension controller reports a
+                // refused user or password by a SoapControllerException rather than by false.
                 bool bInit;
                 try
                 {
