@@ -80,6 +80,14 @@ namespace SELLELOR.Tests
             entries = history.GetDistributionHistoryList();
             Assert.Equal(1499, entries.Count);
             Assert.DoesNotContain(entries, e => e.FileName == "f2.pdf");
+
+            // A stored history with a value that cannot be read is kept, not written over.
+            string store = Path.Combine(Install.Dir, "Data", "DistributionHistoryData");
+            File.WriteAllText(plain, "<distributionhistorysettings><data><filename>kept.pdf</filename><monitoringfolderid>x</monitoringfolderid></data></distributionhistorysettings>");
+            Assert.True(new SELLELOR.Controller.EncryptFile.EncryptFile().EncryptDataFile(plain, store));
+            Assert.False(history.AddDistributionHistory(added));
+            Assert.True(new SELLELOR.Controller.EncryptFile.EncryptFile().DecryptDataFile(store, plain));
+            Assert.Contains("kept.pdf", File.ReadAllText(plain));
         }
 
         [Fact]
